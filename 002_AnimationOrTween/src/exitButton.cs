@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Quits the application from the menu.
+/// </summary>
+public class exitButton : MonoBehaviour
+{
+	void OnClick ()
+	{	
+		Application.Quit();
+	}
+}
