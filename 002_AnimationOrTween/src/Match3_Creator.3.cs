@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using SaveStructure;
+using static SaveStructure;
 public partial class Match3_Creator : MonoBehaviour {
 
 	/// <summary>

@@ -1,17 +1,8 @@
 using UnityEngine;
 
 // Token: 0x02000016 RID: 22
-public class Match3_Creator : MonoBehaviour
+public partial class Match3_Creator : MonoBehaviour
 {
-	// Token: 0x0400008E RID: 142
-	public Match3Obj[] Match3Obj;
-
-	// Token: 0x0400008F RID: 143
-	public int[] allowednum;
-
-	// Token: 0x04000090 RID: 144
-	public int currentselectednum;
-
 	// Token: 0x0600003D RID: 61 RVA: 0x000064F8 File Offset: 0x000046F8
 	private void checkmove(int currentselectednum)
 	{

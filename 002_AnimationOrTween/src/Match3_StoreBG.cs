@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 public class Match3_StoreBG : MonoBehaviour {
 	public Color resetcolor;
 	public float start;
