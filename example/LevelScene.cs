@@ -59,6 +59,7 @@ public class LevelScene
         Creator.Match3Camera = Match3Camera;
 
         var tile = Prefab("Match3BG");
+        tile.transform.localScale = Vector3.zero;
         tile.AddComponent<Renderer>();
         tile.AddComponent<BoxCollider>().size = new Vector3(1f, 1f, 0f);
         tile.AddComponent<Match3_BG>();

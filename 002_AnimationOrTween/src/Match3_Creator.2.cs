@@ -749,8 +749,8 @@ void Update () {
 		
 	}	
 	
-	// Costs 250 and clears the selected cell and its eight neighbours. At the grid edge, some of
-	// these calls get row or column -1 or 11.
+	// Costs 250 and clears the selected cell and its eight neighbours. At the grid edge, the
+	// neighbours off the board are passed over.
 	if(destroy3X3 == true)
 	{
 		destroy3X3 = false;
@@ -1212,6 +1212,8 @@ void openthefinalscreen()
 
 public void nextobject()
 {
+	// The last customer has no next one (the timed bar can run out on it).
+	if(currentitem >= levelconditions.num_Customer-1) return;
 
 	foreach(AnimationState anim in Customer_Items[levelconditions.objectneeded[currentitem]].animation)
 	{

@@ -386,10 +386,12 @@ public partial class Match3_Creator : MonoBehaviour
 
     /// <summary>
     /// Same hit rules as DestoryMatch3, but a removed piece is thrown off the board by physics
-    /// instead of vanishing. The chain hits also update the chain goal counters.
+    /// instead of vanishing. The chain hits also update the chain goal counters. A cell off the
+    /// board (row or column -1 or 11, from a 3x3 at the edge) is passed over.
     /// </summary>
     void DestoryMatch3_falldown(int i, int col1)
     {
+        if (i < 0 || i > 10 || col1 < 0 || col1 > 10) return;
         if (Match3Obj[i].disableobj[col1] != 0)
         {
             if (Match3Obj[i].chain[col1] == 0)
