@@ -101,4 +101,344 @@ public class LevelTests : SceneTest
         Host.Run(2.5f);
         Assert.True(scene.Customer_Bar.start);
     }
+
+    [Fact]
+    public void SwapThatMatchesExchangesTheItemsAndScores()
+    {
+        var scene = Revealed(2);
+        int[] pair = scene.FindMatchingSwap();
+        Match3_obj first = scene.Creator.Match3Obj[pair[0] / 11].match3_obj_created[pair[0] % 11];
+        Vector3 secondPlace = scene.Creator.Match3Obj[pair[1] / 11].match3_obj_createdLocation[pair[1] % 11];
+
+        scene.Press(pair[0]);
+        scene.Press(pair[1]);
+
+        Assert.Equal(secondPlace, first.TargetLocation);
+        Assert.Contains(scene.Creator.Match3, scene.Creator.audio.oneShots);
+        Host.Run(3f);
+        Assert.True(scene.Creator.doller >= 3);
+        Assert.Equal("$ " + scene.Creator.doller, scene.Creator.Doller_label.text);
+        Assert.Equal(121, Items(scene));
+        Assert.False(AnyLine(scene.Board()));
+    }
+
+    [Fact]
+    public void SwapThatDoesNotMatchGoesOutAndBack()
+    {
+        var scene = Revealed(2);
+        int a = -1;
+        int[] cells = scene.Board();
+        for (int i = 0; i < 120 && a < 0; i++)
+        {
+            if (i % 11 == 10) continue;
+            int[] swapped = (int[])cells.Clone();
+            swapped[i] = cells[i + 1];
+            swapped[i + 1] = cells[i];
+            if (!AnyLine(swapped)) a = i;
+        }
+        Match3_obj item = scene.Creator.Match3Obj[a / 11].match3_obj_created[a % 11];
+        Vector3 home = item.transform.position;
+
+        scene.Press(a);
+        scene.Press(a + 1);
+
+        Assert.True(item.startswap);
+        Assert.Contains(scene.Creator.swap, scene.Creator.audio.oneShots);
+        Host.Run(2f);
+        Assert.Equal(cells, scene.Board());
+        Assert.Equal(home, item.transform.position);
+        Assert.Same(item, scene.Creator.Match3Obj[a / 11].match3_obj_created[a % 11]);
+    }
+
+    [Fact]
+    public void LineOfWantedItemsIsRemovedPaidAndRefilled()
+    {
+        var scene = Revealed(2);
+        Host.Run(1f);
+        int wanted = scene.Creator.levelconditions.objectneeded[0];
+        for (int c = 0; c < 3; c++) scene.Creator.Match3Obj[10].col_num[c] = wanted;
+        Match3_obj removed = scene.Creator.Match3Obj[10].match3_obj_created[1];
+        int doller = scene.Creator.doller;
+
+        scene.Creator.startgenerate = true;
+        Frames(2);
+
+        Assert.True(removed == null);
+        Assert.True(scene.Creator.doller >= doller + 3);
+        Assert.Equal(1, scene.Creator.levelconditions.numberofobjectneed[0]);
+        Host.Run(3f);
+        Assert.Equal(121, Items(scene));
+        Assert.False(AnyLine(scene.Board()));
+    }
+
+    [Fact]
+    public void BoardWithNoMoveLeftClearsThreeCells()
+    {
+        var scene = Revealed(2);
+        Host.Run(1f);
+        // Every row and column steps through five items with no two alike within three cells:
+        // no swap can line up three.
+        var before = new List<Match3_obj>();
+        for (int i = 0; i < 121; i++)
+        {
+            scene.Creator.Match3Obj[i / 11].col_num[i % 11] = scene.Creator.randomselectedobject[(i / 11 + 2 * (i % 11)) % 5];
+            before.Add(scene.Creator.Match3Obj[i / 11].match3_obj_created[i % 11]);
+        }
+
+        Frames(1);
+
+        Assert.Equal(3, before.FindAll(item => item == null).Count);
+    }
+
+    // Arms (or runs) a power-up as its NGUI button does, presses its target tile when it takes
+    // one, and gives the money it took.
+    static int Use(LevelScene scene, string power, int target)
+    {
+        Host.Run(3f);
+        int before = scene.Creator.doller;
+        Click(scene.PowerButtons[power]);
+        if (target >= 0) scene.Press(target);
+        else Frames(1);
+        return before - scene.Creator.doller;
+    }
+
+    [Fact]
+    public void PowerUpsTakeTheirCostAndRecharge()
+    {
+        var scene = Revealed(2, doller: 2000);
+        var corner = new List<Match3_obj>();
+        foreach (int cell in new[] { 0, 1, 11, 12 }) corner.Add(scene.Creator.Match3Obj[cell / 11].match3_obj_created[cell % 11]);
+
+        Assert.Equal(250, Use(scene, "Dimension3X3", 0));
+        Assert.All(corner, item => Assert.NotNull(item.GetComponent<Rigidbody>()));
+        Assert.Null(scene.Creator.Match3Obj[2].match3_obj_created[2].GetComponent<Rigidbody>());
+        Assert.Equal(50, Use(scene, "Single", 60));
+        Assert.Equal(100, Use(scene, "Row", 60));
+        Assert.Equal(100, Use(scene, "Col", 60));
+        Assert.Equal(500, Use(scene, "Random25", -1));
+        Assert.Equal(750, Use(scene, "Suffle", -1));
+
+        GameObject single = scene.PowerButtons["Single"].gameObject;
+        Assert.False(single.active);
+        Host.Run(20f);
+        Assert.True(single.active);
+        Host.Run(3f);
+        Assert.Equal(121, Items(scene));
+    }
+
+    [Fact]
+    public void PowerUpIsRefusedWithoutTheMoney()
+    {
+        var scene = Revealed(2, doller: 40);
+
+        Click(scene.PowerButtons["Single"]);
+
+        Assert.False(scene.Match3Camera.singleblockdestroyer);
+        Assert.True(scene.PowerButtons["Single"].gameObject.active);
+        Assert.Equal(40, scene.Creator.doller);
+    }
+
+    [Fact]
+    public void IdlePlayerGetsAHintBetweenTwoTilesThatMatch()
+    {
+        var scene = Revealed(2);
+
+        Host.Run(14f);
+
+        GameObject helper = GameObject.Find("helper(Clone)");
+        Assert.NotNull(helper);
+        int[] cells = scene.Board();
+        bool found = false;
+        for (int a = 0; a < 121; a++)
+        {
+            foreach (int b in new[] { a + 1, a + 11 })
+            {
+                if (b >= 121 || (b == a + 1 && a % 11 == 10)) continue;
+                Vector3 middle = (scene.Creator.Match3Obj[a / 11].match3_obj_createdLocation[a % 11] + scene.Creator.Match3Obj[b / 11].match3_obj_createdLocation[b % 11]) / 2;
+                if (helper.transform.position != middle) continue;
+                int[] swapped = (int[])cells.Clone();
+                swapped[a] = cells[b];
+                swapped[b] = cells[a];
+                found = AnyLine(swapped);
+            }
+        }
+        Assert.True(found);
+    }
+
+    [Fact]
+    public void ServingEveryCustomerWinsTheLevel()
+    {
+        var scene = Revealed(2);
+        PlayerPrefs.SetInt("p_Level3", 0);
+
+        for (int i = 0; i < 2; i++) scene.Creator.levelconditions.numberofobjectneed[i] = 0;
+        Frames(3);
+
+        Assert.Equal("3", PlayerPrefs.GetString("p_NextLevel"));
+        Assert.Equal(1, PlayerPrefs.GetInt("p_Level3"));
+        Assert.Equal(scene.Creator.doller, PlayerPrefs.GetInt("p_Doller"));
+        Assert.Equal("0", scene.Creator.num_cus_Missed.text);
+        Assert.Equal("0", scene.Creator.DollerEarned.text);
+        Assert.Matches("^0:0[0-9]$", scene.Creator.Time_Taken.text);
+        Assert.False(scene.LevelCompletedMenu.active);
+        Host.Run(5f);
+        Assert.True(scene.LevelCompletedMenu.active);
+        Assert.False(scene.MainGUI.active);
+    }
+
+    [Fact]
+    public void TimedCustomersThatRunOutFailTheLevel()
+    {
+        var scene = Revealed(2, timed: true);
+        Host.Run(2.5f);
+        float full = scene.Customer_Bar.GetComponent<UISlider>().sliderValue;
+        Host.Run(10f, 0.05f);
+        Assert.True(scene.Customer_Bar.GetComponent<UISlider>().sliderValue < full);
+        Assert.False(scene.FailMenu.active);
+
+        Host.Run(60f, 0.05f);
+
+        Assert.Equal(1, scene.Creator.numofcustomermissed);
+        Assert.True(scene.FailMenu.active);
+        Assert.False(scene.MainGUI.active);
+    }
+
+    [Fact]
+    public void LastTimedCustomerThatRunsOutIsMissed()
+    {
+        var scene = Revealed(2, timed: true);
+        Host.Run(2.5f);
+        scene.Creator.levelconditions.numberofobjectneed[0] = 0;
+
+        Host.Run(110f, 0.05f);
+
+        Assert.Equal(1, scene.Creator.numofcustomermissed);
+        Assert.True(scene.FailMenu.active);
+    }
+
+    [Fact]
+    public void FirstLevelTutorialStepsWithEachPress()
+    {
+        PlayerPrefs.SetInt("TutorialMode", 1);
+        var scene = Revealed(1);
+        Frames(1);
+        Assert.NotNull(GameObject.Find("Tutorial_Match3(Clone)"));
+
+        scene.Press(60);
+        Assert.Null(GameObject.Find("Tutorial_Match3(Clone)"));
+        Assert.NotNull(GameObject.Find("Tutorial_Customer(Clone)"));
+
+        scene.Press(60);
+        Assert.Null(GameObject.Find("Tutorial_Customer(Clone)"));
+    }
+
+    [Theory]
+    [InlineData(3, "Tutorial_Smook")]
+    [InlineData(5, "Tutorial_Fire")]
+    [InlineData(6, "Tutorial_singleVine")]
+    [InlineData(10, "Tutorial_DoubleVine")]
+    public void TutorialLevelsShowTheirHintUntilAPress(int level, string hint)
+    {
+        PlayerPrefs.SetInt("TutorialMode", 1);
+        var scene = Revealed(level);
+        Frames(1);
+        Assert.NotNull(GameObject.Find(hint + "(Clone)"));
+
+        scene.Press(60);
+
+        Assert.Null(GameObject.Find(hint + "(Clone)"));
+    }
+
+    [Fact]
+    public void EscapeAndPauseButtonPauseAndResume()
+    {
+        var scene = Revealed(2, timed: true);
+        Host.Run(3f);
+        var pause = Add<PauseAndResumeButton>("Pause");
+        pause.EscapeMenu = scene.EscapeMenu;
+        UISlider bar = scene.Customer_Bar.GetComponent<UISlider>();
+
+        Input.SetKey(KeyCode.Escape, true);
+        Frames(1);
+        Input.SetKey(KeyCode.Escape, false);
+        Frames(1);
+        Assert.True(scene.EscapeMenuDisplay.active);
+        Assert.Equal(-110000f, scene.MainGUI.transform.localPosition.x);
+        float paused = bar.sliderValue;
+        Host.Run(5f, 0.05f);
+        Assert.Equal(paused, bar.sliderValue);
+
+        Click(pause);
+        Host.Run(5f, 0.05f);
+
+        Assert.False(scene.EscapeMenuDisplay.active);
+        Assert.Equal(0f, scene.MainGUI.transform.localPosition.x);
+        Assert.True(bar.sliderValue < paused);
+    }
+
+    [Fact]
+    public void NextLevelButtonGoesToSelectionOrTheMiniGame()
+    {
+        var scene = new LevelScene(2);
+        var next = Add<NextLevelButton>("Next");
+        next.Load = scene.Load;
+        Frames(1);
+
+        Click(next);
+        Assert.Equal("3", PlayerPrefs.GetString("p_NextLevel"));
+        Assert.Equal("LevelSelection1", Application.loadedLevelName);
+
+        scene.Load.levelname = "10";
+        Click(next);
+        Assert.Equal(1, PlayerPrefs.GetInt("p_Levelmini0"));
+        Assert.Equal("MiniGame_ImageRot1", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void RestartButtonsReloadTheCurrentLevel()
+    {
+        Application.LoadLevel(4);
+        Application.LoadLevel("Level");
+        var restart = Add<RestartButton>("Restart");
+        var restartBtn = Add<Restart_Btn>("Restart_Btn");
+
+        Click(restart);
+        Assert.Equal(4, Application.loadedLevel);
+        Assert.Null(Application.loadedLevelName);
+
+        Application.LoadLevel("Level");
+        Click(restartBtn);
+        Assert.Null(Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void BorderOfTheNextLevelIsPlaced()
+    {
+        PlayerPrefs.SetString("cur_Playername", "p");
+        PlayerPrefs.SetString("p_NextLevel", "2");
+        var border = Add<border_gen>("Border");
+        border.transform.position = new Vector3(1f, 2f, 3f);
+        border.borders = new GameObject[4];
+        for (int i = 0; i < 4; i++) border.borders[i] = Host.MakePrefab(new GameObject("Border" + i));
+
+        Frames(1);
+
+        Assert.Equal(1, border.transform.childCount);
+        Assert.Equal("Border2(Clone)", border.transform.GetChild(0).name);
+        Assert.Equal(new Vector3(1f, 2f, 3f), border.transform.GetChild(0).position);
+    }
+
+    [Fact]
+    public void GenBuildsTheDiagonals()
+    {
+        var g = Add<gen>("gen");
+
+        Frames(1);
+
+        Assert.Equal(new[] { 0, 1122, 1122, 1122, 1122, 1122, 1122, 1122, 1122, 1122, 1122 }, g.boarderanim[0].boardnumber);
+        Assert.Equal(new[] { 22, 12, 2 }, g.boarderanim[2].boardnumber[0..3]);
+        Assert.Equal(new[] { 111, 101, 91, 81, 71, 61, 51, 41, 31, 21, 1122 }, g.boarderanim[11].boardnumber);
+        Assert.Equal(new[] { 119, 109, 1122 }, g.boarderanim[19].boardnumber[0..3]);
+        Assert.Equal(new[] { 120, 1122 }, g.boarderanim[20].boardnumber[0..2]);
+    }
 }

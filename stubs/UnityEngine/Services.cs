@@ -83,7 +83,8 @@ namespace UnityEngine
         public static bool quitRequested { get; private set; }
 
         public static void LoadLevel(string name) { loadedLevelName = name; }
-        public static void LoadLevel(int index) { loadedLevel = index; }
+        // The stand-in knows no scene's name by its index.
+        public static void LoadLevel(int index) { loadedLevel = index; loadedLevelName = null; }
         public static void Quit() { quitRequested = true; }
 
         internal static void Reset() { loadedLevel = 0; loadedLevelName = null; quitRequested = false; }
