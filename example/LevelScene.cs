@@ -94,6 +94,15 @@ public class LevelScene
         Creator.Chain = new AudioClip { name = "Chain" };
         Creator.wrongclick = new AudioClip { name = "wrongclick" };
 
+        var background = new GameObject("GamePlayBG");
+        background.AddComponent<Renderer>();
+        background.AddComponent<GamePlayBG>().images = new[] { new Texture2D(), new Texture2D() };
+        var leafs = new GameObject("Leafs");
+        for (int i = 0; i < 3; i++) Animated(leafs, "Leaf" + i);
+        leafs.AddComponent<Leafs_Animation>();
+        var decor = new GameObject("Anim").AddComponent<Anim>();
+        decor.obj = new[] { Animated(leafs, "Bird") };
+
         var gui = new GameObject("GUI");
         MainGUI = Child(gui, "MainGUI");
         Creator.MainGUIDisplay = MainGUI;
@@ -202,15 +211,18 @@ public class LevelScene
         return cells;
     }
 
-    // A press and release of the left button on the tile of the given cell.
+    // The mouse moves onto the tile of the given cell (Unity sends OnMouseEnter), presses and
+    // releases the left button, and moves off (OnMouseExit).
     public void Press(int cell)
     {
-        Transform tile = Creator.Created_Match3BG[cell].transform;
-        Input.mousePosition = Camera.WorldToScreenPoint(tile.position);
+        GameObject tile = Creator.Created_Match3BG[cell];
+        Input.mousePosition = Camera.WorldToScreenPoint(tile.transform.position);
+        tile.SendMessage("OnMouseEnter");
         Input.SetMouseButton(0, true);
         Host.Frame(1f / 60f);
         Input.SetMouseButton(0, false);
         Host.Frame(1f / 60f);
+        tile.SendMessage("OnMouseExit");
     }
 
     // Two neighbouring cells whose swap lines up three equal items, or null when there is none.

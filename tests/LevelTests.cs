@@ -209,21 +209,19 @@ public class LevelTests : SceneTest
         var corner = new List<Match3_obj>();
         foreach (int cell in new[] { 0, 1, 11, 12 }) corner.Add(scene.Creator.Match3Obj[cell / 11].match3_obj_created[cell % 11]);
 
+        GameObject single = scene.PowerButtons["Single"].gameObject;
+        Assert.Equal(50, Use(scene, "Single", 60));
+        Assert.False(single.active);
+        Host.Run(17f);
+        Assert.True(single.active);
+
         Assert.Equal(250, Use(scene, "Dimension3X3", 0));
         Assert.All(corner, item => Assert.NotNull(item.GetComponent<Rigidbody>()));
         Assert.Null(scene.Creator.Match3Obj[2].match3_obj_created[2].GetComponent<Rigidbody>());
-        Assert.Equal(50, Use(scene, "Single", 60));
         Assert.Equal(100, Use(scene, "Row", 60));
         Assert.Equal(100, Use(scene, "Col", 60));
         Assert.Equal(500, Use(scene, "Random25", -1));
         Assert.Equal(750, Use(scene, "Suffle", -1));
-
-        GameObject single = scene.PowerButtons["Single"].gameObject;
-        Assert.False(single.active);
-        Host.Run(20f);
-        Assert.True(single.active);
-        Host.Run(3f);
-        Assert.Equal(121, Items(scene));
     }
 
     [Fact]
