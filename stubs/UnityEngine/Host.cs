@@ -63,6 +63,8 @@ namespace UnityEngine
 
         public static void Frame(float deltaTime)
         {
+            // What the host destroyed between frames (a click's work) is gone before scripts run.
+            RunDestroys();
             Time.Advance(deltaTime);
             foreach (MonoBehaviour m in Live())
             {
