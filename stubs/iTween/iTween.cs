@@ -64,6 +64,7 @@ public class iTween : MonoBehaviour
         }
         turn.elapsed += Time.deltaTime;
         float t = time > 0f ? Mathf.Clamp01(turn.elapsed / time) : 1f;
+        if (t >= 1f) { target.transform.eulerAngles = rotation; return; }
         target.transform.eulerAngles = new Vector3(
             turn.from.x + Mathf.DeltaAngle(turn.from.x, rotation.x) * t,
             turn.from.y + Mathf.DeltaAngle(turn.from.y, rotation.y) * t,

@@ -1,0 +1,222 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+public class MiniGameTests : SceneTest
+{
+    Camera cam;
+
+    public MiniGameTests()
+    {
+        PlayerPrefs.SetString("cur_Playername", "p");
+        PlayerPrefs.SetInt("p_Doller", 10);
+        var camera = new GameObject("Main Camera");
+        camera.transform.position = new Vector3(0f, 0f, -10f);
+        cam = camera.AddComponent<Camera>();
+    }
+
+    static GameObject Box(string name, Vector3 at)
+    {
+        var go = new GameObject(name);
+        go.transform.position = at;
+        go.AddComponent<BoxCollider>();
+        go.AddComponent<Renderer>();
+        return go;
+    }
+
+    void PressAt(GameObject target)
+    {
+        Input.mousePosition = cam.WorldToScreenPoint(target.transform.position);
+        Input.SetMouseButton(0, true);
+        Frames(1);
+        Input.SetMouseButton(0, false);
+        Frames(1);
+    }
+
+    // The end screen's labels and menus that each mini-game fills on a win.
+    static UILabel Earned, Taken;
+
+    static void WinScreen(out GameObject inGame, out GameObject completed)
+    {
+        inGame = new GameObject("InGame");
+        completed = new GameObject("Completed");
+        completed.active = false;
+        Earned = Add<UILabel>("DollerEarned");
+        Taken = Add<UILabel>("Time_Taken");
+    }
+
+    static void AssertPaid(GameObject inGame, GameObject completed)
+    {
+        Assert.True(completed.active);
+        Assert.False(inGame.active);
+        Assert.True(PlayerPrefs.GetInt("p_Doller") >= 110);
+        Assert.Equal("100", Earned.text);
+        Assert.Matches("^0:[0-9][0-9]$", Taken.text);
+    }
+
+    [Fact]
+    public void MatchTwoCollectsPairsOfTheShownCake()
+    {
+        WinScreen(out GameObject inGame, out GameObject completed);
+        var match = cam.gameObject.AddComponent<Match2_Cam>();
+        match.inGame = inGame;
+        match.completed = completed;
+        match.DollerEarned = Earned;
+        match.Time_Taken = Taken;
+        match.dollerwinned = 100;
+        match.obj1 = match.obj2 = string.Empty;
+        var picture = Box("Picture", new Vector3(0f, 4f, 5f));
+        var plane = picture.AddComponent<targetPlane>();
+        plane.Match2_Cam = match;
+        plane.images = new[] { new Texture2D(), new Texture2D(), new Texture2D(), new Texture2D(), new Texture2D() };
+        match.targetPlane = plane;
+        var balls = new List<EmBall>();
+        for (int cake = 1; cake <= 5; cake++)
+        {
+            for (int twin = 0; twin < 2; twin++)
+            {
+                var ball = Box("cake" + cake, new Vector3(cake * 1.5f - 4.5f, twin * 1.5f - 1.5f, 0f));
+                ball.AddComponent<Rigidbody>();
+                balls.Add(ball.AddComponent<EmBall>());
+            }
+        }
+        plane.obj = balls.ToArray();
+        Frames(1);
+        Assert.Same(plane.images[plane.tempobj], picture.renderer.material.GetTexture("_MainTex"));
+        Host.Run(5f);
+        Assert.True(balls[0].stopmoving);
+        Assert.True(balls[0].rigidbody.velocity.magnitude >= 5f);
+        Host.Run(3.5f);
+        Assert.True(match.activateclick);
+
+        int shown = plane.tempobj;
+        var other = balls.Find(b => b.name != "cake" + (shown + 1));
+        PressAt(other.gameObject);
+        PressAt(balls.Find(b => b.name == "cake" + (shown + 1)).gameObject);
+        Assert.Equal(0, match.objectcollected);
+        Assert.Equal(string.Empty, match.obj1);
+
+        for (int round = 1; round <= 4; round++)
+        {
+            Host.Run(8.5f);
+            Assert.True(match.activateclick);
+            List<EmBall> pair = balls.FindAll(b => b.name == "cake" + (plane.tempobj + 1));
+            PressAt(pair[0].gameObject);
+            PressAt(pair[1].gameObject);
+            Host.Run(1f);
+            Assert.Equal(round, match.objectcollected);
+            Assert.False(pair[0].gameObject.active);
+        }
+        Frames(1);
+        AssertPaid(inGame, completed);
+    }
+
+    [Fact]
+    public void ImageSwapShufflesSwapsLocksAndWins()
+    {
+        WinScreen(out GameObject inGame, out GameObject completed);
+        var main = Add<ImageSwap_Main>("ImageSwap");
+        main.inGame = inGame;
+        main.completed = completed;
+        main.DollerEarned = Earned;
+        main.Time_Taken = Taken;
+        main.dollerwinned = 100;
+        var homes = new Vector3[20];
+        for (int i = 0; i < 20; i++)
+        {
+            // Not on a 0.1 grid, so no tile passes exactly over its home on the way to another place.
+            homes[i] = new Vector3(i % 5 * 1.25f - 2.5f, i / 5 * 1.35f - 2f, 0f);
+            main.objs[i] = Box("Tile" + i, homes[i]);
+            main.objs[i].AddComponent<Match3_obj>();
+            main.objs[i].AddComponent<fadetheobj>();
+        }
+        cam.gameObject.AddComponent<ImageSwapCam>().ImageSwap_Main = main;
+        Frames(1);
+        for (int i = 0; i < 20; i++) Assert.NotEqual(homes[i], main.objs[i].transform.position);
+
+        for (int i = 0; i < 20; i++)
+        {
+            if (main.objs[i].transform.position == homes[i]) continue;
+            GameObject there = System.Array.Find(main.objs, o => o.transform.position == homes[i]);
+            PressAt(main.objs[i]);
+            PressAt(there);
+            Host.Run(2f);
+            Assert.Equal(homes[i], main.objs[i].transform.position);
+            Assert.True(main.objs[i].GetComponent<fadetheobj>().clicked);
+            Assert.Null(main.objs[i].GetComponent<BoxCollider>());
+            bool allHome = true;
+            for (int j = 0; j < 20; j++) allHome &= main.objs[j].transform.position == homes[j];
+            Assert.Equal(allHome, completed.active);
+        }
+        AssertPaid(inGame, completed);
+
+        var restart = Add<Restart_Btn_ImageSwap>("Restart");
+        restart.ImageSwap_Main = main;
+        Click(restart);
+        for (int i = 0; i < 20; i++)
+        {
+            Assert.NotEqual(homes[i], main.objs[i].transform.position);
+            Assert.NotNull(main.objs[i].GetComponent<BoxCollider>());
+            Assert.False(main.objs[i].GetComponent<fadetheobj>().clicked);
+        }
+    }
+
+    [Fact]
+    public void ImageRotationTurnsLinkedTilesAndWinsWhenAllAreUpright()
+    {
+        WinScreen(out GameObject inGame, out GameObject completed);
+        var main = cam.gameObject.AddComponent<Match_imgRot>();
+        main.inGame = inGame;
+        main.completed = completed;
+        main.DollerEarned = Earned;
+        main.Time_Taken = Taken;
+        main.dollerwinned = 100;
+        main.activateclick = true;
+        main.objs = new GameObject[6];
+        var tiles = new ImgRot_obj[6];
+        for (int i = 0; i < 6; i++)
+        {
+            main.objs[i] = Box("Tile" + i, new Vector3(i * 1.5f - 3.75f, 0f, 0f));
+            tiles[i] = main.objs[i].AddComponent<ImgRot_obj>();
+            tiles[i].arrow = Host.MakePrefab(new GameObject("Arrow"));
+            tiles[i].MouseOver = new Color(1f, 0f, 0f, 1f);
+            tiles[i].resetcolor = new Color(1f, 1f, 1f, 1f);
+        }
+        tiles[0].obj1 = tiles[1];
+        Frames(1);
+        Assert.Equal(90f, main.objs[0].transform.localEulerAngles.y);
+
+        main.objs[0].SendMessage("OnMouseEnter");
+        Assert.Equal(new Color(1f, 0f, 0f, 1f), tiles[1].renderer.material.color);
+        Assert.Equal(1, main.objs[0].transform.childCount);
+        main.objs[0].SendMessage("OnMouseExit");
+        Assert.Equal(new Color(1f, 1f, 1f, 1f), tiles[1].renderer.material.color);
+
+        PressAt(main.objs[0]);
+        Frames(20);
+        float halfway = main.objs[0].transform.localEulerAngles.y;
+        Assert.InRange(halfway, 91f, 134f);
+        Host.Run(1f);
+        Assert.Equal(135f, main.objs[0].transform.localEulerAngles.y);
+        Assert.Equal(135f, main.objs[1].transform.localEulerAngles.y);
+        Assert.Equal(90f, main.objs[2].transform.localEulerAngles.y);
+
+        for (int i = 0; i < 6; i++)
+        {
+            for (int turn = i == 0 ? 1 : 0; turn < 6; turn++)
+            {
+                if (i == 1) break;
+                PressAt(main.objs[i]);
+            }
+        }
+        Host.Run(1.5f);
+        Assert.All(main.objs, o => Assert.Equal(0f, o.transform.localEulerAngles.y));
+        AssertPaid(inGame, completed);
+
+        var restart = Add<ImageRot_Restart>("Restart");
+        restart.objs = tiles;
+        Click(restart);
+        Host.Run(1.5f);
+        Assert.All(main.objs, o => Assert.Equal(270f, o.transform.localEulerAngles.y));
+    }
+}
