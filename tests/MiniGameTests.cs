@@ -219,4 +219,107 @@ public class MiniGameTests : SceneTest
         Host.Run(1.5f);
         Assert.All(main.objs, o => Assert.Equal(270f, o.transform.localEulerAngles.y));
     }
+
+    static UIImageButton Sprited(string name)
+    {
+        var go = new GameObject(name);
+        new GameObject("Sprite").transform.parent = go.transform;
+        go.transform.GetChild(0).gameObject.AddComponent<UISprite>();
+        return go.AddComponent<UIImageButton>();
+    }
+
+    [Fact]
+    public void NineSlotMemoryDealsHidesAndWinsWhenAllArePlaced()
+    {
+        WinScreen(out GameObject inGame, out GameObject completed);
+        var main = Add<MiniGame_Main>("Memory");
+        main.inGame = inGame;
+        main.completed = completed;
+        main.DollerEarned = Earned;
+        main.Time_Taken = Taken;
+        main.dollerwinned = 100;
+        main.door = new GameObject("Door");
+        main.door.AddComponent<Animation>();
+        var mouse = Add<UISprite>("Mouse");
+        main.places = new UIImageButton[9];
+        main.buttonplaces = new MiniGame_MemoryBtn[9];
+        for (int i = 0; i < 9; i++)
+        {
+            main.places[i] = Sprited("Place" + (i + 1));
+            main.places[i].gameObject.AddComponent<MiniGame_Places>().mainobj = mouse;
+            UIImageButton cake = Sprited("Cake" + (i + 1));
+            cake.normalSprite = "cake" + (i + 1);
+            main.buttonplaces[i] = cake.gameObject.AddComponent<MiniGame_MemoryBtn>();
+            main.buttonplaces[i].mouse = mouse;
+        }
+        main.StarttheGame = true;
+        Host.Run(1f);
+        Assert.Equal(new List<string> { "MiniGame_openDoor" }, main.door.animation.played);
+        var dealt = new string[9];
+        for (int i = 0; i < 9; i++) dealt[i] = main.places[i].normalSprite;
+        Assert.Equal(dealt[4], main.places[4].transform.GetChild(0).GetComponent<UISprite>().spriteName);
+        Click(main.buttonplaces[0]);
+        Click(main.places[0].GetComponent<MiniGame_Places>());
+        Assert.Equal(dealt[0], main.places[0].normalSprite);
+
+        Host.Run(8f);
+        Assert.Equal("empty", main.places[0].normalSprite);
+        Assert.Equal(1, PlayerPrefs.GetInt("Memory_start"));
+        for (int i = 0; i < 8; i++)
+        {
+            Click(System.Array.Find(main.buttonplaces, b => b.GetComponent<UIImageButton>().normalSprite == dealt[i]));
+            Click(main.places[i].GetComponent<MiniGame_Places>());
+            Assert.Equal(dealt[i], main.places[i].normalSprite);
+            Assert.False(completed.active);
+        }
+        Click(System.Array.Find(main.buttonplaces, b => b.GetComponent<UIImageButton>().normalSprite == dealt[8]));
+        Click(main.places[8].GetComponent<MiniGame_Places>());
+        Frames(1);
+        AssertPaid(inGame, completed);
+    }
+
+    [Fact]
+    public void SixSlotMemoryClosesAndDealsAgainOnAWrongCake()
+    {
+        WinScreen(out GameObject inGame, out GameObject completed);
+        var main = Add<MiniGame_Main_6>("Memory6");
+        main.inGame = inGame;
+        main.completed = completed;
+        main.DollerEarned = Earned;
+        main.Time_Taken = Taken;
+        main.dollerwinned = 100;
+        main.door = new GameObject("Door");
+        main.door.AddComponent<Animation>();
+        var mouse = Add<UISprite>("Mouse");
+        main.places = new UIImageButton[6];
+        main.buttonplaces = new MiniGame_MemoryBtn_6[9];
+        for (int i = 0; i < 9; i++)
+        {
+            if (i < 6)
+            {
+                main.places[i] = Sprited("Place" + (i + 1));
+                main.places[i].gameObject.AddComponent<MiniGame_Places_6>().mainobj = mouse;
+            }
+            UIImageButton cake = Sprited("Cake" + (i + 1));
+            cake.normalSprite = "cake" + (i + 1);
+            main.buttonplaces[i] = cake.gameObject.AddComponent<MiniGame_MemoryBtn_6>();
+            main.buttonplaces[i].mouse = mouse;
+        }
+        main.StarttheGame = true;
+        Host.Run(9f);
+        Assert.Equal(1, PlayerPrefs.GetInt("Memory_start"));
+        var places = new List<MiniGame_Places_6>();
+        foreach (UIImageButton place in main.places) places.Add(place.GetComponent<MiniGame_Places_6>());
+
+        Click(main.buttonplaces[8]);
+        Assert.Equal("cake9", mouse.spriteName);
+        Click(places[0]);
+
+        Assert.Equal("MiniGame_CloseDoor", main.door.animation.played[^1]);
+        Host.Run(2f);
+        Assert.Equal("MiniGame_openDoor", main.door.animation.played[^1]);
+        Assert.Equal(0, PlayerPrefs.GetInt("Memory_start"));
+        Assert.NotEqual("empty", main.places[0].normalSprite);
+        Assert.False(completed.active);
+    }
 }

@@ -11,7 +11,7 @@ public class MiniGame_Main_6 : MonoBehaviour {
 	private bool[] correctplace = new bool[6];
 	
 	public UIImageButton[] places;
-	public MiniGame_MemoryBtn[] buttonplaces;
+	public MiniGame_MemoryBtn_6[] buttonplaces;
 	
 	public GameObject door;
 	
