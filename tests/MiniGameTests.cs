@@ -322,4 +322,184 @@ public class MiniGameTests : SceneTest
         Assert.NotEqual("empty", main.places[0].normalSprite);
         Assert.False(completed.active);
     }
+
+    // A holder with its piece (a child named like it) and the slot where the piece belongs.
+    static GameObject Piece(string name, float yaw, GameObject mouse, float x)
+    {
+        var holder = Box(name, new Vector3(x, -3f, 0f));
+        holder.AddComponent<ImageButton>().mouse = mouse;
+        var piece = new GameObject(name);
+        piece.transform.parent = holder.transform;
+        piece.transform.localPosition = Vector3.zero;
+        piece.transform.localScale = new Vector3(2f, 2f, 2f);
+        piece.transform.eulerAngles = new Vector3(270f, yaw, 0f);
+        return holder;
+    }
+
+    static void RightClick()
+    {
+        Input.SetMouseButton(1, true);
+        Frames(1);
+        Input.SetMouseButton(1, false);
+        Frames(1);
+    }
+
+    [Fact]
+    public void CombineImagesPlacesTurnedPiecesAndWinsAfterTwoSeconds()
+    {
+        var cursor = new GameObject("Cursor");
+        var follower = cam.gameObject.AddComponent<Mouse_ImageMatch>();
+        follower.mouse1 = cursor;
+        follower.cam = cam;
+        GameObject one = Piece("image1", 90f, cursor, -2f), two = Piece("image2", 270f, cursor, 2f);
+        var slots = new[] { Box("image1", new Vector3(-2f, 2f, 0f)).AddComponent<Place_Image>(), Box("image2", new Vector3(2f, 2f, 0f)).AddComponent<Place_Image>() };
+        foreach (Place_Image slot in slots)
+        {
+            slot.mouse = cursor;
+            slot.pos = new[] { one, two };
+        }
+        var check = Add<GameOverChecking>("GameOver");
+        check.obj = slots;
+        check.EndScreen = new GameObject("EndScreen");
+        check.EndScreen.active = false;
+        check.DollerEarned = Earned = Add<UILabel>("DollerEarned");
+        check.Time_Taken = Taken = Add<UILabel>("Time_Taken");
+        check.dollerwinned = 100;
+        Input.mousePosition = cam.WorldToScreenPoint(new Vector3(1f, 1f, 0f));
+        Frames(1);
+        Assert.Equal(cam.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 0.6f)), cursor.transform.position);
+
+        one.SendMessage("OnMouseOver");
+        Assert.Equal(new Vector3(4f, 4f, 4f), one.transform.GetChild(0).localScale);
+        one.SendMessage("OnMouseExit");
+        Assert.Equal(new Vector3(2f, 2f, 2f), one.transform.GetChild(0).localScale);
+
+        one.SendMessage("OnMouseDown");
+        two.SendMessage("OnMouseDown");
+        Assert.Equal(1, cursor.transform.childCount);
+        Assert.Equal(1, two.transform.childCount);
+        slots[1].gameObject.SendMessage("OnMouseDown");
+        Assert.Equal(1, one.transform.childCount);
+        Assert.True(slots[1].enab);
+
+        one.SendMessage("OnMouseDown");
+        slots[0].gameObject.SendMessage("OnMouseDown");
+        Assert.Equal(1, one.transform.childCount);
+        Assert.True(slots[0].enab);
+
+        one.SendMessage("OnMouseDown");
+        RightClick();
+        slots[0].gameObject.SendMessage("OnMouseDown");
+        Assert.False(slots[0].enab);
+        Assert.Equal("image1", slots[0].transform.GetChild(0).name);
+
+        two.SendMessage("OnMouseDown");
+        for (int turn = 0; turn < 3; turn++) RightClick();
+        slots[1].gameObject.SendMessage("OnMouseDown");
+        Assert.False(slots[1].enab);
+
+        Host.Run(1.9f);
+        Assert.False(check.EndScreen.active);
+        Host.Run(0.2f);
+        Assert.True(check.EndScreen.active);
+        Assert.Equal(110, PlayerPrefs.GetInt("p_Doller"));
+        Assert.Equal("100", Earned.text);
+    }
+
+    [Fact]
+    public void TenPieceVersionTurnsItsPiecesFromTheirOwnStart()
+    {
+        PlayerPrefs.SetInt("C_Cursor", 0);
+        GameObject pointer = new GameObject("Pointer"), custom = new GameObject("CustomPointer");
+        var mouse = cam.gameObject.AddComponent<Mouse>();
+        mouse.mouse1 = pointer;
+        mouse.mouse2 = custom;
+        mouse.cam = cam;
+        var hand = new GameObject("Hand").AddComponent<followMouse>();
+        hand.followobj1 = custom;
+        var follower = cam.gameObject.AddComponent<Mouse_ImageMatch>();
+        follower.mouse1 = hand.gameObject;
+        follower.cam = cam;
+        GameObject four = Piece("image4", 90f, hand.gameObject, 0f);
+        var slot = Box("image4", new Vector3(0f, 2f, 0f)).AddComponent<Place_Image1>();
+        slot.mouse = hand.gameObject;
+        slot.pos = new[] { four };
+        var check = Add<GameOverChecking1>("GameOver");
+        check.obj = new[] { slot };
+        check.EndScreen = new GameObject("EndScreen");
+        check.EndScreen.active = false;
+        check.DollerEarned = Add<UILabel>("DollerEarned");
+        check.Time_Taken = Add<UILabel>("Time_Taken");
+        Input.mousePosition = new Vector3(300f, 200f, 0f);
+        Frames(2);
+        Assert.True(custom.active);
+        Assert.False(pointer.active);
+        Assert.Equal(1, PlayerPrefs.GetInt("TutorialMode"));
+        Assert.Equal(custom.transform.position, hand.transform.position);
+
+        four.SendMessage("OnMouseDown");
+        slot.gameObject.SendMessage("OnMouseDown");
+        Assert.Equal(1, four.transform.childCount);
+        Assert.Equal(270f, four.transform.GetChild(0).eulerAngles.y);
+
+        four.SendMessage("OnMouseDown");
+        for (int turn = 0; turn < 3; turn++) RightClick();
+        slot.gameObject.SendMessage("OnMouseDown");
+        Assert.False(slot.enab);
+        Host.Run(2.1f);
+        Assert.True(check.EndScreen.active);
+    }
+
+    [Fact]
+    public void LeavingStoresTheNextLevelAndPausingStopsTime()
+    {
+        var next = Add<MiniGame_NextBtn>("Next");
+        next.nextlevelname = "11";
+        Click(next);
+        Assert.Equal("11", PlayerPrefs.GetString("p_NextLevel"));
+        Assert.Equal("LevelSelection1", Application.loadedLevelName);
+        var last = Add<MiniGame_NextBtn1>("Last");
+        last.nextlevelname = "100";
+        Click(last);
+        Assert.Equal("100", PlayerPrefs.GetString("p_NextLevel"));
+        Assert.Equal("Credits", Application.loadedLevelName);
+        var skip = Add<MiniGame_Skip>("Skip");
+        skip.nextlevel = "21";
+        Application.LoadLevel("MiniGame");
+        Click(skip);
+        Assert.Equal("21", PlayerPrefs.GetString("p_NextLevel"));
+        Assert.Equal("LevelSelection1", Application.loadedLevelName);
+        Assert.Equal(10, PlayerPrefs.GetInt("p_Doller"));
+
+        Time.timeScale = 0f;
+        var escape = Add<EscapeMenu_MiniGame>("Escape");
+        escape.EscapeMenuDisplay = new GameObject("EscapeMenu");
+        escape.EscapeMenuDisplay.active = false;
+        escape.MainGUIDisplay = new GameObject("MainGUI");
+        Frames(1);
+        Assert.Equal(1f, Time.timeScale);
+        Input.SetKey(KeyCode.Escape, true);
+        Frames(2);
+        Input.SetKey(KeyCode.Escape, false);
+        Assert.Equal(0f, Time.timeScale);
+        Assert.True(escape.EscapeMenuDisplay.active);
+        Assert.False(escape.MainGUIDisplay.active);
+        float before = Time.time;
+        Frames(10);
+        Assert.Equal(before, Time.time);
+
+        var resume = Add<PauseAndResumeButton_MiniGame>("Resume");
+        resume.EscapeMenu_MiniGame = escape;
+        Click(resume);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(escape.EscapeMenuDisplay.active);
+
+        var options = Add<miniGame_options>("Options");
+        options.pause = true;
+        Click(options);
+        Assert.Equal(0f, Time.timeScale);
+        options.pause = false;
+        Click(options);
+        Assert.Equal(1f, Time.timeScale);
+    }
 }
