@@ -15,23 +15,7 @@ public class MiniGameTests : SceneTest
         cam = camera.AddComponent<Camera>();
     }
 
-    static GameObject Box(string name, Vector3 at)
-    {
-        var go = new GameObject(name);
-        go.transform.position = at;
-        go.AddComponent<BoxCollider>();
-        go.AddComponent<Renderer>();
-        return go;
-    }
 
-    void PressAt(GameObject target)
-    {
-        Input.mousePosition = cam.WorldToScreenPoint(target.transform.position);
-        Input.SetMouseButton(0, true);
-        Frames(1);
-        Input.SetMouseButton(0, false);
-        Frames(1);
-    }
 
     // The end screen's labels and menus that each mini-game fills on a win.
     static UILabel Earned, Taken;
@@ -91,8 +75,8 @@ public class MiniGameTests : SceneTest
 
         int shown = plane.tempobj;
         var other = balls.Find(b => b.name != "cake" + (shown + 1));
-        PressAt(other.gameObject);
-        PressAt(balls.Find(b => b.name == "cake" + (shown + 1)).gameObject);
+        PressAt(cam, other.gameObject);
+        PressAt(cam, balls.Find(b => b.name == "cake" + (shown + 1)).gameObject);
         Assert.Equal(0, match.objectcollected);
         Assert.Equal(string.Empty, match.obj1);
 
@@ -101,8 +85,8 @@ public class MiniGameTests : SceneTest
             Host.Run(8.5f);
             Assert.True(match.activateclick);
             List<EmBall> pair = balls.FindAll(b => b.name == "cake" + (plane.tempobj + 1));
-            PressAt(pair[0].gameObject);
-            PressAt(pair[1].gameObject);
+            PressAt(cam, pair[0].gameObject);
+            PressAt(cam, pair[1].gameObject);
             Host.Run(1f);
             Assert.Equal(round, match.objectcollected);
             Assert.False(pair[0].gameObject.active);
@@ -138,8 +122,8 @@ public class MiniGameTests : SceneTest
         {
             if (main.objs[i].transform.position == homes[i]) continue;
             GameObject there = System.Array.Find(main.objs, o => o.transform.position == homes[i]);
-            PressAt(main.objs[i]);
-            PressAt(there);
+            PressAt(cam, main.objs[i]);
+            PressAt(cam, there);
             Host.Run(2f);
             Assert.Equal(homes[i], main.objs[i].transform.position);
             Assert.True(main.objs[i].GetComponent<fadetheobj>().clicked);
@@ -192,7 +176,7 @@ public class MiniGameTests : SceneTest
         main.objs[0].SendMessage("OnMouseExit");
         Assert.Equal(new Color(1f, 1f, 1f, 1f), tiles[1].renderer.material.color);
 
-        PressAt(main.objs[0]);
+        PressAt(cam, main.objs[0]);
         Frames(20);
         float halfway = main.objs[0].transform.localEulerAngles.y;
         Assert.InRange(halfway, 91f, 134f);
@@ -206,7 +190,7 @@ public class MiniGameTests : SceneTest
             for (int turn = i == 0 ? 1 : 0; turn < 6; turn++)
             {
                 if (i == 1) break;
-                PressAt(main.objs[i]);
+                PressAt(cam, main.objs[i]);
             }
         }
         Host.Run(1.5f);

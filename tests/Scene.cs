@@ -23,6 +23,26 @@ public abstract class SceneTest
     // NGUI sends OnClick to the widget's object.
     protected static void Click(Component widget) { widget.gameObject.SendMessage("OnClick"); }
 
+    // A box that a ray can hit, with a renderer for its colour.
+    protected static GameObject Box(string name, Vector3 at)
+    {
+        var go = new GameObject(name);
+        go.transform.position = at;
+        go.AddComponent<BoxCollider>();
+        go.AddComponent<Renderer>();
+        return go;
+    }
+
+    // The mouse over the target as the camera sees it, a press and a release.
+    protected static void PressAt(Camera cam, GameObject target)
+    {
+        Input.mousePosition = cam.WorldToScreenPoint(target.transform.position);
+        Input.SetMouseButton(0, true);
+        Frames(1);
+        Input.SetMouseButton(0, false);
+        Frames(1);
+    }
+
     protected static void Frames(int count)
     {
         for (int i = 0; i < count; i++) Host.Frame(1f / 60f);

@@ -13,8 +13,6 @@ namespace UnityEngine
 
         public bool active = true;
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name)
         {
             this.name = name;

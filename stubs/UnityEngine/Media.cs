@@ -18,20 +18,6 @@ namespace UnityEngine
         // The names played so far, in order; "" is the default clip.
         public readonly List<string> played = new List<string>();
 
-        public bool isPlaying { get { return played.Count > 0; } }
-
-        // The state of the named clip (made on first use: the clips are art, not in the project).
-        public AnimationState this[string name]
-        {
-            get
-            {
-                foreach (AnimationState s in states) if (s.name == name) return s;
-                var state = new AnimationState { name = name };
-                states.Add(state);
-                return state;
-            }
-        }
-
         public bool Play() { played.Add(string.Empty); return true; }
         public bool Play(string animation) { played.Add(animation); return true; }
 
