@@ -23,15 +23,6 @@ public class MenuTests : SceneTest
         return menu.active == active && child.gameObject.active == active && child.GetChild(0).gameObject.active == active;
     }
 
-    static void PressMouse(float x, float y)
-    {
-        Input.mousePosition = new Vector3(x, y, 0f);
-        Input.SetMouseButton(0, true);
-        Frames(1);
-        Input.SetMouseButton(0, false);
-        Frames(1);
-    }
-
     static void Profile(int slot, string name)
     {
         PlayerPrefs.SetString("Player" + slot, name);

@@ -33,14 +33,21 @@ public abstract class SceneTest
         return go;
     }
 
-    // The mouse over the target as the camera sees it, a press and a release.
-    protected static void PressAt(Camera cam, GameObject target)
+    // The mouse at the screen point, a press of the left button for a frame and a release.
+    protected static void PressMouse(float x, float y)
     {
-        Input.mousePosition = cam.WorldToScreenPoint(target.transform.position);
+        Input.mousePosition = new Vector3(x, y, 0f);
         Input.SetMouseButton(0, true);
         Frames(1);
         Input.SetMouseButton(0, false);
         Frames(1);
+    }
+
+    // The same, over the target as the camera sees it.
+    protected static void PressAt(Camera cam, GameObject target)
+    {
+        Vector3 at = cam.WorldToScreenPoint(target.transform.position);
+        PressMouse(at.x, at.y);
     }
 
     protected static void Frames(int count)

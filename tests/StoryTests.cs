@@ -123,18 +123,10 @@ public class StoryTests : SceneTest
         var list = Add<test>("test");
         list.count = 3;
         Frames(1);
-        Input.mousePosition = new Vector3(30f, Screen.height - 30f, 0f);
-        Input.SetMouseButton(0, true);
-        Frames(1);
-        Input.SetMouseButton(0, false);
+        PressMouse(30f, Screen.height - 30f);
         Assert.Equal(new List<int> { 1, 2, 0 }, list.pos);
-        Frames(1);
-        Input.mousePosition = new Vector3(30f, Screen.height - 90f, 0f);
-        Input.SetMouseButton(0, true);
-        Frames(1);
-        Input.SetMouseButton(0, false);
+        PressMouse(30f, Screen.height - 90f);
         Assert.Equal(new List<int> { 0, 1, 2 }, list.pos);
-        Frames(1);
 
         Log log = Listen();
         try
@@ -142,9 +134,7 @@ public class StoryTests : SceneTest
             Add<example>("example");
             Frames(1);
             Assert.Equal(2, GUI.drawn.FindAll(d => d.text == "Hello World").Count);
-            Input.mousePosition = new Vector3(40f, Screen.height - 45f, 0f);
-            Input.SetMouseButton(0, true);
-            Frames(1);
+            PressMouse(40f, Screen.height - 45f);
             Assert.Contains("Got a click", log.lines);
 
             var field = Add<buttontest>("buttontest");

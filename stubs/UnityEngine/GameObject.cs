@@ -162,14 +162,5 @@ namespace UnityEngine
             }
             return null;
         }
-
-        internal bool Has(string methodName)
-        {
-            for (Type t = GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
-            {
-                if (t.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null) != null) return true;
-            }
-            return false;
-        }
     }
 }

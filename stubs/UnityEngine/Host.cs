@@ -23,8 +23,6 @@ namespace UnityEngine
             public string method;
             public IEnumerator body;
             public float resumeAt;
-            public Coroutine waitFor;
-            public bool done;
         }
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
@@ -137,10 +135,9 @@ namespace UnityEngine
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator body, string method)
         {
             var routine = new Routine { owner = owner, method = method, body = body };
-            var handle = new Coroutine(routine);
             coroutines.Add(routine);
             Step(routine);
-            return handle;
+            return new Coroutine();
         }
 
         static void RunCoroutines()
@@ -149,7 +146,6 @@ namespace UnityEngine
             {
                 if (!coroutines.Contains(r)) continue;
                 if (r.owner.destroyed || !r.owner.gameObject.active) { coroutines.Remove(r); continue; }
-                if (r.waitFor != null && !r.waitFor.routine.done) continue;
                 if (r.resumeAt > Time.time) continue;
                 Step(r);
             }
@@ -157,17 +153,13 @@ namespace UnityEngine
 
         static void Step(Routine r)
         {
-            r.waitFor = null;
             r.resumeAt = 0f;
             if (!r.body.MoveNext())
             {
-                r.done = true;
                 coroutines.Remove(r);
                 return;
             }
-            object y = r.body.Current;
-            if (y is WaitForSeconds w) r.resumeAt = Time.time + w.seconds;
-            else if (y is Coroutine c) r.waitFor = c;
+            if (r.body.Current is WaitForSeconds w) r.resumeAt = Time.time + w.seconds;
         }
 
         internal static void ScheduleDestroy(Object obj, float at)
@@ -186,10 +178,10 @@ namespace UnityEngine
         }
     }
 
+    // The handle StartCoroutine gives back; the scripts only start and stop by name.
     public sealed class Coroutine
     {
-        internal readonly Host.Routine routine;
-        internal Coroutine(Host.Routine routine) { this.routine = routine; }
+        internal Coroutine() { }
     }
 
     public sealed class WaitForSeconds

@@ -29,13 +29,6 @@ namespace UnityEngine
         public override int GetHashCode() { return base.GetHashCode(); }
         public override string ToString() { return name; }
 
-        public static Object Instantiate(Object original)
-        {
-            if (original is Component c) return Copy(c.gameObject, c.transform.position, c.transform.rotation, c);
-            GameObject go = (GameObject)original;
-            return Copy(go, go.transform.position, go.transform.rotation, null);
-        }
-
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             if (original is Component c) return Copy(c.gameObject, position, rotation, c);
