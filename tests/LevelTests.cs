@@ -71,6 +71,30 @@ public class LevelTests : SceneTest
     }
 
     [Fact]
+    public void FirstRevealedCellGetsItsOwnBlockers()
+    {
+        string level = Path.Combine(System.AppContext.BaseDirectory, "Resources", "Level-2.bytes");
+        byte[] shipped = File.ReadAllBytes(level);
+        List<SaveStructure.SaveData> cells = Load.Loaddata(shipped);
+        cells[0].BG = 1;
+        cells[0].chain = 1;
+        cells[45].BG = 1;
+        Save.Saveflie(level, cells);
+        try
+        {
+            var scene = Revealed(2);
+
+            Assert.Equal(1, scene.Creator.Match3Obj[0].BG[0]);
+            Assert.Equal(1, scene.Creator.Match3Obj[0].chain[0]);
+            Assert.Equal(2, scene.Creator.smook_count);
+        }
+        finally
+        {
+            File.WriteAllBytes(level, shipped);
+        }
+    }
+
+    [Fact]
     public void ResLoadsEveryLevelFile()
     {
         var res = Add<Res>("Res");
@@ -285,6 +309,24 @@ public class LevelTests : SceneTest
     }
 
     [Fact]
+    public void WinningLineIsInTheSavedMoney()
+    {
+        var scene = Revealed(2, doller: 321);
+        Host.Run(1f);
+        scene.Creator.levelconditions.numberofobjectneed[0] = 0;
+        Frames(2);
+        int wanted = scene.Creator.levelconditions.objectneeded[1];
+        scene.Creator.levelconditions.numberofobjectneed[1] = 1;
+        for (int c = 0; c < 3; c++) scene.Creator.Match3Obj[10].col_num[c] = wanted;
+
+        scene.Creator.startgenerate = true;
+        Frames(3);
+
+        Assert.True(PlayerPrefs.GetInt("p_Doller") >= 324);
+        Assert.Equal("$ " + PlayerPrefs.GetInt("p_Doller"), scene.Creator.Doller_label.text);
+    }
+
+    [Fact]
     public void TimedCustomersThatRunOutFailTheLevel()
     {
         var scene = Revealed(2, timed: true);
@@ -355,6 +397,13 @@ public class LevelTests : SceneTest
         var pause = Add<PauseAndResumeButton>("Pause");
         pause.EscapeMenu = scene.EscapeMenu;
         UISlider bar = scene.Customer_Bar.GetComponent<UISlider>();
+        UISlider power = scene.Bars["Single"].GetComponent<UISlider>();
+        scene.Creator.doller = 50;
+        Click(scene.PowerButtons["Single"]);
+        float drained = bar.sliderValue, charged = power.sliderValue;
+        Host.Run(5f, 0.05f);
+        drained -= bar.sliderValue;
+        charged = power.sliderValue - charged;
 
         Input.SetKey(KeyCode.Escape, true);
         Frames(1);
@@ -367,11 +416,13 @@ public class LevelTests : SceneTest
         Assert.Equal(paused, bar.sliderValue);
 
         Click(pause);
+        float resumed = power.sliderValue;
         Host.Run(5f, 0.05f);
 
         Assert.False(scene.EscapeMenuDisplay.active);
         Assert.Equal(0f, scene.MainGUI.transform.localPosition.x);
-        Assert.True(bar.sliderValue < paused);
+        Assert.Equal(drained, paused - bar.sliderValue, 4);
+        Assert.Equal(charged, power.sliderValue - resumed, 4);
     }
 
     [Fact]

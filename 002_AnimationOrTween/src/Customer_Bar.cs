@@ -30,11 +30,9 @@ public class Customer_Bar : MonoBehaviour {
 
     public void wakemeup()
     {
-        // Resuming restarts the loop and does not stop an old one, so each resume can add another
-        // loop that drains the bar.
+        // The loop started in Awake runs on through a pause; resuming only lets it drain again.
         if (PlayerPrefs.GetInt(PlayerPrefs.GetString("cur_Playername") + "TimedMode") == 1)
         {
-            StartCoroutine(CoroutineUpdate());
             stopthecal = true;
         }
         if (PlayerPrefs.GetInt(PlayerPrefs.GetString("cur_Playername") + "TimedMode") == 0)

@@ -46,16 +46,13 @@ public class EscapeMenu : MonoBehaviour {
             // The main GUI is hidden by moving it far off screen on x, not by deactivating it.
             this.MainGUIDisplay.transform.localPosition = new Vector3(-110000f, -6.16f, 263.14f);
             this.transform.position = new Vector3(30f, 0f, 0f);
-            // Only the customer bar is paused here; the power-up bars are only restarted on
-            // resume.
+            // Only the customer bar is paused here; the power-up bars run on.
             Customer_Bar.pausethebar();
         }
         else
         {
             disappear(EscapeMenuDisplay, false);
             this.MainGUIDisplay.transform.localPosition = new Vector3(0f, -6.1606f, 263.1428f);
-            // Every wakemeup starts another coroutine for each bar, so repeated pause cycles stack
-            // update loops.
             Col_ProgressBar.wakemeup();
             Dimension3X3_ProgressBar.wakemeup();
             Random25_ProgressBar.wakemeup();

@@ -1143,7 +1143,8 @@ void closethecustomer()
 /// </summary>
 void endthegame()
 {
-	PlayerPrefs.SetInt(PlayerPrefs.GetString("cur_Playername")+"_Doller",doller);
+	// The winning line's money still waits in tempdoller; Update adds it to doller next frame.
+	PlayerPrefs.SetInt(PlayerPrefs.GetString("cur_Playername")+"_Doller",doller+tempdoller);
 	
 	
 	// Cancels pending FindMatch3Object calls so the board is no longer rescanned.

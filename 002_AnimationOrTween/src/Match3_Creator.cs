@@ -448,10 +448,8 @@ public partial class Match3_Creator : MonoBehaviour
 					{		
 						Match3Obj[val1].match3_obj_created[val2].gameObject.GetComponent<Match3_obj>().startanimation = true;
 					}
-				// The background colour and chain for the next cell in order are applied here,
-				// before that cell is revealed. temp1 is indexed by cell number, so it needs an
-				// entry for every cell.
-				vali ++;
+				// The background colour and chain of this cell are applied as it is revealed.
+				// temp1 is indexed by cell number, so it needs an entry for every cell.
 					if(vali < (row*col))
 					{
 						if(temp1[val[vali]].BG > 0)
@@ -480,6 +478,7 @@ public partial class Match3_Creator : MonoBehaviour
 							}	
 						
 				}
+				vali ++;
 				// This runs on every tick after the last cell, so everything not behind a one-shot
 				// flag repeats. That includes the customer-timer Invoke and the counter
 				// animations.

@@ -16,8 +16,7 @@ public class pro_bar : MonoBehaviour {
 
     public void wakemeup()
     {
-        // Each call adds another loop, so the bar fills faster after every resume.
-        StartCoroutine(CoroutineUpdate());
+        // The loop started in Awake runs on through a pause, so a resume adds none.
     }
     private IEnumerator CoroutineUpdate()
     {
