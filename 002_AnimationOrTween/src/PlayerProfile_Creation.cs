@@ -20,7 +20,7 @@ void	OnClick()
 
 
 
-		// A sixth profile is not saved, yet numplayer is still raised below.
+		// A sixth profile is not saved, and numplayer is left as it is.
 		if(temp<=5)
 		{
 		nam		="Player"+temp;
@@ -44,10 +44,8 @@ void	OnClick()
 		PlayerPrefs.SetString(lab.text+"_NextLevel","1");
 		
 		PlayerPrefs.SetInt(lab.text+"TimedMode",0);
-		}
-		
-		// Runs even when temp exceeds 5, so the count can go past the number of saved slots.
 		PlayerPrefs.SetInt("numplayer",temp);
+		}
 	}
 	
 	PlayerProfile_List.Updateplayernames();

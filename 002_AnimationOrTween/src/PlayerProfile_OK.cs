@@ -23,8 +23,6 @@ void	OnClick()
 	else
 	{
 		PlayerPrefs.SetString("cur_Playername",	PlayerPrefs.GetString("cur_Playername_List"));
-		// Clears the pick so the next visit begins with no selection.
-		PlayerPrefs.SetString("cur_Playername_List",string.Empty);
 	}
 	
 	

@@ -7,7 +7,7 @@ public class Startups : MonoBehaviour
 {
 	void Start ()
 	{
-		PlayerPrefs.SetFloat("MusicVol",1);		
+		PlayerPrefs.SetFloat("BG_Music",1);		
 		PlayerPrefs.SetFloat("SoundVol",1);
 		PlayerPrefs.SetInt("FullScreen",1);	
 		PlayerPrefs.SetInt("TutorialMode",1);

@@ -12,16 +12,18 @@ public class TutorialMode : MonoBehaviour
 		if (PlayerPrefs.GetInt("TutorialMode") == 1)
 		{
 			gameObject.GetComponent<UICheckbox>().isChecked = true;
+			ones = true;
 		}
 		else
 		{
 			gameObject.GetComponent<UICheckbox>().isChecked = false;
+			ones = false;
 		}
 	}
 	
 	void OnClick()
 	{
-		// ones starts true regardless of the saved value, so the first click always stores 0.
+		// ones mirrors the checkbox; it is flipped first so it holds the new state below.
 		ones = !ones;	
 		if (ones == true)
 		{

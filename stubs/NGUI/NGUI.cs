@@ -30,6 +30,9 @@ public class UISprite : MonoBehaviour
 public class UICheckbox : MonoBehaviour
 {
     public bool isChecked = true;
+
+    // A click flips the box; the scripts beside it read the new state.
+    void OnClick() { isChecked = !isChecked; }
 }
 
 public class UIImageButton : MonoBehaviour
