@@ -29,11 +29,13 @@ public class MiniGameTests : SceneTest
         Taken = Add<UILabel>("Time_Taken");
     }
 
-    static void AssertPaid(GameObject inGame, GameObject completed)
+    // The win pays once however many frames the won game stays on screen.
+    static void AssertPaid(GameObject inGame, GameObject completed, int doller = 110)
     {
+        Frames(3);
         Assert.True(completed.active);
         Assert.False(inGame.active);
-        Assert.True(PlayerPrefs.GetInt("p_Doller") >= 110);
+        Assert.Equal(doller, PlayerPrefs.GetInt("p_Doller"));
         Assert.Equal("100", Earned.text);
         Assert.Matches("^0:[0-9][0-9]$", Taken.text);
     }
@@ -118,20 +120,26 @@ public class MiniGameTests : SceneTest
         Frames(1);
         for (int i = 0; i < 20; i++) Assert.NotEqual(homes[i], main.objs[i].transform.position);
 
-        for (int i = 0; i < 20; i++)
+        // Puts each tile home in turn; nothing is paid before the last one is.
+        void Solve()
         {
-            if (main.objs[i].transform.position == homes[i]) continue;
-            GameObject there = System.Array.Find(main.objs, o => o.transform.position == homes[i]);
-            PressAt(cam, main.objs[i]);
-            PressAt(cam, there);
-            Host.Run(2f);
-            Assert.Equal(homes[i], main.objs[i].transform.position);
-            Assert.True(main.objs[i].GetComponent<fadetheobj>().clicked);
-            Assert.Null(main.objs[i].GetComponent<BoxCollider>());
-            bool allHome = true;
-            for (int j = 0; j < 20; j++) allHome &= main.objs[j].transform.position == homes[j];
-            Assert.Equal(allHome, completed.active);
+            int before = PlayerPrefs.GetInt("p_Doller");
+            for (int i = 0; i < 20; i++)
+            {
+                if (main.objs[i].transform.position == homes[i]) continue;
+                GameObject there = System.Array.Find(main.objs, o => o.transform.position == homes[i]);
+                PressAt(cam, main.objs[i]);
+                PressAt(cam, there);
+                Host.Run(2f);
+                Assert.Equal(homes[i], main.objs[i].transform.position);
+                Assert.True(main.objs[i].GetComponent<fadetheobj>().clicked);
+                Assert.Null(main.objs[i].GetComponent<BoxCollider>());
+                bool allHome = true;
+                for (int j = 0; j < 20; j++) allHome &= main.objs[j].transform.position == homes[j];
+                if (!allHome) Assert.Equal(before, PlayerPrefs.GetInt("p_Doller"));
+            }
         }
+        Solve();
         AssertPaid(inGame, completed);
 
         var restart = Add<Restart_Btn_ImageSwap>("Restart");
@@ -143,6 +151,8 @@ public class MiniGameTests : SceneTest
             Assert.NotNull(main.objs[i].GetComponent<BoxCollider>());
             Assert.False(main.objs[i].GetComponent<fadetheobj>().clicked);
         }
+        Solve();
+        AssertPaid(inGame, completed, 210);
     }
 
     [Fact]
@@ -202,6 +212,14 @@ public class MiniGameTests : SceneTest
         Click(restart);
         Host.Run(1.5f);
         Assert.All(main.objs, o => Assert.Equal(270f, o.transform.localEulerAngles.y));
+        for (int i = 0; i < 6; i++)
+        {
+            if (i == 1) continue;
+            PressAt(cam, main.objs[i]);
+            PressAt(cam, main.objs[i]);
+        }
+        Host.Run(1.5f);
+        AssertPaid(inGame, completed, 210);
     }
 
     static UIImageButton Sprited(string name)
@@ -471,12 +489,20 @@ public class MiniGameTests : SceneTest
         float before = Time.time;
         Frames(10);
         Assert.Equal(before, Time.time);
+        Input.SetKey(KeyCode.Escape, true);
+        Frames(1);
+        Input.SetKey(KeyCode.Escape, false);
+        Frames(1);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.True(escape.MainGUIDisplay.active);
 
+        escape.pausethegame();
         var resume = Add<PauseAndResumeButton_MiniGame>("Resume");
         resume.EscapeMenu_MiniGame = escape;
         Click(resume);
         Assert.Equal(1f, Time.timeScale);
         Assert.False(escape.EscapeMenuDisplay.active);
+        Assert.True(escape.MainGUIDisplay.active);
 
         var options = Add<miniGame_options>("Options");
         options.pause = true;

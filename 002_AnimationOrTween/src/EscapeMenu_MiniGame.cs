@@ -40,7 +40,7 @@ public class EscapeMenu_MiniGame : MonoBehaviour {
             {
                 disappear(MainGUIDisplay, false);
             }
-            // Pausing freezes time; the main GUI is hidden here but not shown again on resume.
+            // Pausing freezes time and hides the main GUI; resuming shows it again.
             Time.timeScale = 0f;
         }
         else
@@ -48,6 +48,10 @@ public class EscapeMenu_MiniGame : MonoBehaviour {
             if (EscapeMenuDisplay != null)
             {
                 disappear(EscapeMenuDisplay, false);
+            }
+            if (MainGUIDisplay != null)
+            {
+                disappear(MainGUIDisplay, true);
             }
             Time.timeScale = 1f;
         }
@@ -58,6 +62,10 @@ public class EscapeMenu_MiniGame : MonoBehaviour {
         // Always closes the menu and resumes, without flipping dis, so the next Escape toggle may
         // show the menu rather than hide it.
         disappear(EscapeMenuDisplay, false);
+        if (MainGUIDisplay != null)
+        {
+            disappear(MainGUIDisplay, true);
+        }
         Time.timeScale = 1f;
     }
 

@@ -22,6 +22,7 @@ public class ImageSwap_Main : MonoBehaviour
 	public UILabel Time_Taken;
 	private int doller;
 	public int dollerwinned;
+	private bool paid;
 	public GameObject inGame;
 	public GameObject completed;
 	
@@ -155,8 +156,8 @@ public class ImageSwap_Main : MonoBehaviour
 			}
 		}
 		
-		// Runs every frame while solved, so money is added again each frame.
-		if(count >= 20)
+		// Pays once, on the frame the puzzle is solved; a reshuffle and a new solve pay again.
+		if(count >= 20 && !paid)
 		{
 			caltimer = false;
 			doller = PlayerPrefs.GetInt(PlayerPrefs.GetString("cur_Playername") + "_Doller");
@@ -167,6 +168,7 @@ public class ImageSwap_Main : MonoBehaviour
 			disappear(inGame , false);
 			disappear(completed , true);
 		}
+		paid = count >= 20;
 	}
 	
 	void backtomainmenu()

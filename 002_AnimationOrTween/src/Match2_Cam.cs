@@ -37,6 +37,7 @@ public class Match2_Cam : MonoBehaviour {
 	private int doller;
 	
 	public int dollerwinned;
+	private bool paid;
 	
 	public GameObject inGame;
 	
@@ -122,8 +123,8 @@ public class Match2_Cam : MonoBehaviour {
 			}		
         }
 		
-		//# if four matching pairs are collected
-		if(objectcollected >= 4){
+		//# if four matching pairs are collected; the win pays once, on the frame it is reached
+		if(objectcollected >= 4 && !paid){
 			print("Game Over!!!!");
 			caltimer =false;
 			// Money is saved per player under the key "<cur_Playername>_Doller".
@@ -135,6 +136,7 @@ public class Match2_Cam : MonoBehaviour {
 			disappear(inGame,false);
 			disappear(completed,true);				
 		}
+		paid = objectcollected >= 4;
 		
 		if(!Input.GetMouseButton(0)){
 			oneclicked = true;

@@ -21,6 +21,7 @@ public class Match_imgRot : MonoBehaviour
 	public UILabel Time_Taken;
 	private int doller;
 	public int dollerwinned;
+	private bool paid;
 	public GameObject inGame;
 	public GameObject completed;
 	private bool oneclicked = true;
@@ -93,8 +94,8 @@ public class Match_imgRot : MonoBehaviour
 			objcount = 0;
 		}
 		
-		// Stays true every frame after solving, so the reward is added repeatedly.
-		if(objcount >= 6)
+		// Pays once, on the frame the puzzle is solved; a restart and a new solve pay again.
+		if(objcount >= 6 && !paid)
 		{
 			caltimer = false;
 			doller = PlayerPrefs.GetInt(PlayerPrefs.GetString("cur_Playername") + "_Doller");
@@ -105,6 +106,7 @@ public class Match_imgRot : MonoBehaviour
 			disappear(inGame , false);
 			disappear(completed , true);
 		}
+		paid = objcount >= 6;
 		
 		if(!Input.GetMouseButton(0))
 		{
