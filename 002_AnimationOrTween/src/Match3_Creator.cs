@@ -450,8 +450,6 @@ public partial class Match3_Creator : MonoBehaviour
 					}
 				// The background colour and chain of this cell are applied as it is revealed.
 				// temp1 is indexed by cell number, so it needs an entry for every cell.
-					if(vali < (row*col))
-					{
 						if(temp1[val[vali]].BG > 0)
 							{
 								if(temp1[val[vali]].BG == 2)
@@ -477,7 +475,6 @@ public partial class Match3_Creator : MonoBehaviour
 									}
 							}	
 						
-				}
 				vali ++;
 				// This runs on every tick after the last cell, so everything not behind a one-shot
 				// flag repeats. That includes the customer-timer Invoke and the counter
