@@ -239,7 +239,16 @@ public class LevelTests : SceneTest
         Host.Run(17f);
         Assert.True(single.active);
 
-        Assert.Equal(250, Use(scene, "Dimension3X3", 0));
+        var hover = new Color(1f, 0f, 0f, 1f);
+        foreach (GameObject bg in scene.Creator.Created_Match3BG) bg.GetComponent<Match3_BG>().MouseOver = hover;
+        Host.Run(3f);
+        Click(scene.PowerButtons["Dimension3X3"]);
+        scene.Creator.Created_Match3BG[0].SendMessage("OnMouseEnter");
+        // The hover marks the corner's neighbours, not the far end of the first row.
+        Assert.Equal(hover, scene.Creator.Created_Match3BG[12].renderer.material.color);
+        Assert.NotEqual(hover, scene.Creator.Created_Match3BG[10].renderer.material.color);
+        scene.Press(0);
+        Assert.Equal(2000 - 50 - 250, scene.Creator.doller);
         Assert.All(corner, item => Assert.NotNull(item.GetComponent<Rigidbody>()));
         Assert.Null(scene.Creator.Match3Obj[2].match3_obj_created[2].GetComponent<Rigidbody>());
         Assert.Equal(100, Use(scene, "Row", 60));
@@ -264,6 +273,10 @@ public class LevelTests : SceneTest
     public void IdlePlayerGetsAHintBetweenTwoTilesThatMatch()
     {
         var scene = Revealed(2);
+        int[] pair = scene.FindMatchingSwap();
+        Match3_obj first = scene.Creator.Match3Obj[pair[0] / 11].match3_obj_created[pair[0] % 11];
+        Vector3 secondPlace = scene.Creator.Match3Obj[pair[1] / 11].match3_obj_createdLocation[pair[1] % 11];
+        scene.Press(pair[0]);
 
         Host.Run(14f);
 
@@ -285,6 +298,10 @@ public class LevelTests : SceneTest
             }
         }
         Assert.True(found);
+
+        // The hint came between the two taps of a swap, which still goes through.
+        scene.Press(pair[1]);
+        Assert.Equal(secondPlace, first.TargetLocation);
     }
 
     [Fact]

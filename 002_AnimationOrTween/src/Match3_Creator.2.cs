@@ -333,10 +333,10 @@ bool spawnhelper()
 	
 	randomcell = Random.Range(0, 121);
 	
-	allowednum[0] = 0;
-	allowednum[1] = 0;
-	allowednum[2] = 0;
-	allowednum[3] = 0;
+	allowednum1[0] = 0;
+	allowednum1[1] = 0;
+	allowednum1[2] = 0;
+	allowednum1[3] = 0;
 	
 	checkmove1(randomcell);
 	

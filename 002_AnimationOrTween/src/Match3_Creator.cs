@@ -643,7 +643,7 @@ public partial class Match3_Creator : MonoBehaviour
 										Match3Obj[val2].match3_obj_created[val1].gameObject.GetComponent<Match3_obj>().curscale = new Vector3(1.6f,1.6f,1.6f);
 									}
 							}
-					if((temp + 1) < (11*11))
+					if((temp + 1) < (11*11) && (temp + 1) % 11 != 0)
 						{	
 							
 								Created_Match3BG[temp+1].gameObject.GetComponent<Match3_BG>().selected();
@@ -662,7 +662,7 @@ public partial class Match3_Creator : MonoBehaviour
 							
 						}
 				
-						if((temp - 1) >= 0)
+						if((temp - 1) >= 0 && temp % 11 != 0)
 						{
 							Created_Match3BG[temp-1].gameObject.GetComponent<Match3_BG>().selected();
 							val2 = (temp-1)/11;
@@ -681,7 +681,7 @@ public partial class Match3_Creator : MonoBehaviour
 						}
 					
 					
-					if((temp - 10) >= 0)
+					if((temp - 10) >= 0 && (temp + 1) % 11 != 0)
 						{
 							Created_Match3BG[temp-10].gameObject.GetComponent<Match3_BG>().selected();
 							val2 = (temp-10)/11;
@@ -718,7 +718,7 @@ public partial class Match3_Creator : MonoBehaviour
 							
 						}
 						
-					if((temp - 12) >= 0)
+					if((temp - 12) >= 0 && temp % 11 != 0)
 						{
 							Created_Match3BG[temp-12].gameObject.GetComponent<Match3_BG>().selected();
 							val2 = (temp-12)/11;
@@ -741,7 +741,7 @@ public partial class Match3_Creator : MonoBehaviour
 					
 					
 					
-					if((temp + 10) < (11*11))
+					if((temp + 10) < (11*11) && temp % 11 != 0)
 						{
 							Created_Match3BG[temp+10].gameObject.GetComponent<Match3_BG>().selected();
 							val2 = (temp+10)/11;
@@ -776,7 +776,7 @@ public partial class Match3_Creator : MonoBehaviour
 								}
 						}
 						
-					if((temp + 12) < (11*11))
+					if((temp + 12) < (11*11) && (temp + 1) % 11 != 0)
 						{
 							Created_Match3BG[temp+12].gameObject.GetComponent<Match3_BG>().selected();
 							val2 = (temp+12)/11;
