@@ -89,9 +89,13 @@ public class MiniGameTests : SceneTest
             List<EmBall> pair = balls.FindAll(b => b.name == "cake" + (plane.tempobj + 1));
             PressAt(cam, pair[0].gameObject);
             PressAt(cam, pair[1].gameObject);
+            // A ball clicked while the pair is being taken away is not picked.
+            EmBall late = balls.Find(b => b.gameObject.active && !pair.Contains(b));
+            PressAt(cam, late.gameObject);
             Host.Run(1f);
             Assert.Equal(round, match.objectcollected);
             Assert.False(pair[0].gameObject.active);
+            Assert.True(late.gameObject.active);
         }
         Frames(1);
         AssertPaid(inGame, completed);

@@ -7,11 +7,11 @@ public class EmBall : MonoBehaviour
 {
 	public targetObjects obj1;
 	public targetObjects obj2;
-    	public float minV = 7.0F;
+    	public float minV = 5.0F;
     	/// <summary>
-    	/// maxV is below minV by default; speeds between them get pushed both ways.
+    	/// Speeds above maxV are slowed to it and speeds below minV raised to it.
     	/// </summary>
-    	public float maxV = 5.0F;
+    	public float maxV = 7.0F;
     	public string nameofobject = "Em";
     	public Vector3 velocity = new Vector3 (10.0F, 0.0F, 8.0F);
     	

@@ -3,7 +3,7 @@ using UnityEngine;
 public class LevelSelection_MainCamera : MonoBehaviour {
     bool oneclicked=true;
     /// <summary>
-    /// Works every frame without a click: any hovered collider carrying ImgRot_obj gets
+    /// Once per press of the left button, a clicked collider carrying ImgRot_obj gets
     /// startrot_ang set.
     /// </summary>
     void Update()
@@ -13,6 +13,8 @@ public class LevelSelection_MainCamera : MonoBehaviour {
         // 1000.
         Vector3 mouse = new Vector3(Input.mousePosition.x, Input.mousePosition.y,1000);
         Ray rayMouse = Camera.main.ScreenPointToRay(mouse);
+        if (Input.GetMouseButton(0) && oneclicked)
+        {
         oneclicked = false;
         if (Physics.Raycast(rayMouse, out hitlevel, 1000))
         {
@@ -21,6 +23,7 @@ public class LevelSelection_MainCamera : MonoBehaviour {
             {
                 hitlevel.collider.gameObject.GetComponent<ImgRot_obj>().startrot_ang = true;
             }
+        }
         }
         if (!Input.GetMouseButton(0))
         {

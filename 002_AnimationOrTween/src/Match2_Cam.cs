@@ -108,7 +108,8 @@ public class Match2_Cam : MonoBehaviour {
 					obj1 = string.Empty;
 					obj2 = string.Empty;
 					// The delay lets the second ball's disappear play before st hides both and
-					// picks the next picture.
+					// picks the next picture; no ball is picked meanwhile.
+					activateclick = false;
 					Invoke("st",0.8f);
 				}
 				

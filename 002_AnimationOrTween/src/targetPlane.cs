@@ -45,9 +45,9 @@ public class targetPlane : MonoBehaviour {
 	}
 	public void starttheG(){
 		print(tempobj1.Count);
-		// The int Random.Range leaves out its upper bound, so the last entry in tempobj1 is never
-		// picked; with only one entry left, Range(0,0) returns 0.
-		tempobj = tempobj1[Random.Range(0,tempobj1.Count-1)];
+		// The int Random.Range leaves out its upper bound, so any entry left in tempobj1 can be
+		// picked.
+		tempobj = tempobj1[Random.Range(0,tempobj1.Count)];
 		if(images.Length > 0){
 			// Requires images to hold at least as many entries as the largest index in tempobj1.
 			this.gameObject.renderer.material.SetTexture("_MainTex",images[tempobj] );
