@@ -39,6 +39,7 @@ public class StoryTests : SceneTest
         Host.Run(160f, 0.1f);
         Assert.True(credits.scrollvalue < -4.7f);
         Assert.Contains(GUI.drawn, d => d.text == "Name44");
+        Assert.Contains(GUI.drawn, d => d.text == "Name33");
         Assert.DoesNotContain(GUI.drawn, d => d.text == "Name0");
 
         var again = Add<credits_Enable>("Again");

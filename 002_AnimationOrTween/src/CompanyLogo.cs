@@ -36,7 +36,8 @@ public class CompanyLogo : MonoBehaviour {
 			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),companylogo[temp]);
 		}
 		
-		// OnGUI runs several times per frame, so this climbs faster than 2 per second.
+		// OnGUI runs once per GUI event, so only the repaint counts the 2 per second.
+		if(Event.current.type==EventType.Repaint)
 		temptimer+=2*Time.deltaTime;
 		if(temptimer>25){
 		temp=1;

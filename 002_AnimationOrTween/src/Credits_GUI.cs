@@ -28,8 +28,9 @@ public class Credits_GUI : MonoBehaviour {
 	/// </summary>
 	void DoMyWindow1(int windowID) {
 		if(showcredits){
-			// Text moves up 0.03 screen heights per second of frame time, but this runs once per
-			// GUI event, so the real speed depends on how many events arrive.
+			// Text moves up 0.03 screen heights per second; this runs once per GUI event, so only
+			// the repaint moves it.
+			if(Event.current.type==EventType.Repaint)
 			scrollvalue-=Time.deltaTime*0.03f;
 			// The wrap at -6 comes after about 200 s (6 / 0.03). It resets to 0.1, so the first
 			// line restarts at 0.2 of the screen height.
@@ -149,6 +150,9 @@ public class Credits_GUI : MonoBehaviour {
 		Image1=Screen.height*(3.76f+scrollvalue);
 		if(Image1>=Image2 && Image1<=Image3)
 		GUI.Label(new Rect(0,Image1,pos3*1,Screen.height*1),creditsname[32]);
+		Image1=Screen.height*(3.81f+scrollvalue);
+		if(Image1>=Image2 && Image1<=Image3)
+		GUI.Label(new Rect(0,Image1,pos3*1,Screen.height*1),creditsname[33]);
 		Image1=Screen.height*(4f+scrollvalue);
 		if(Image1>=Image2 && Image1<=Image3)
 		GUI.Label(new Rect(0,Image1,pos3*1,Screen.height*1),creditsname[34]);

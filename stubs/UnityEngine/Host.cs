@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's player loop: the host of the game. One call to Frame runs a
 // frame as Unity does: Awake and Start once for new scripts on active objects, Update, the due
-// Invokes and coroutines, OnGUI, then the frame's Destroys. The scenes are not in the project, so
+// Invokes and coroutines, OnGUI for each GUI event, then the frame's Destroys. The scenes are not in the project, so
 // whoever hosts the game (the example, the tests) creates their objects in code first.
 using System;
 using System.Collections;
@@ -80,9 +80,13 @@ namespace UnityEngine
             RunCoroutines();
             foreach (AudioSource a in Components<AudioSource>()) a.Advance(Time.deltaTime);
             GUI.Reset();
-            foreach (MonoBehaviour m in Live())
+            foreach (EventType e in Input.leftPressedThisFrame ? new[] { EventType.Layout, EventType.MouseDown, EventType.Repaint } : new[] { EventType.Layout, EventType.Repaint })
             {
-                if (m.started && m.enabled && m.gameObject.active && !m.destroyed) m.Call("OnGUI", null);
+                Event.current.type = e;
+                foreach (MonoBehaviour m in Live())
+                {
+                    if (m.started && m.enabled && m.gameObject.active && !m.destroyed) m.Call("OnGUI", null);
+                }
             }
             RunDestroys();
             Input.EndFrame();
