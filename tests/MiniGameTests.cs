@@ -104,6 +104,8 @@ public class MiniGameTests : SceneTest
     [Fact]
     public void ImageSwapShufflesSwapsLocksAndWins()
     {
+        // A minute in the menus first: the time taken counts from the puzzle's start.
+        Host.Run(60f, 0.5f);
         WinScreen(out GameObject inGame, out GameObject completed);
         var main = Add<ImageSwap_Main>("ImageSwap");
         main.inGame = inGame;

@@ -41,6 +41,7 @@ public class ImageSwap_Main : MonoBehaviour
 			// Editor positions are the solved layout; a tile is home when it sits exactly here.
 			objsLoc[a] = objs[a].transform.position;
 		}
+		startTime = Time.time;
 		Timeleft = Time.time - startTime;
 		caltimer = true;
 		shuffleobject();

@@ -80,11 +80,11 @@ public class Match_imgRot : MonoBehaviour
 		
 		for(var a = 0; a < 6; a++)
 		{
-			// Unity reports local euler angles in 0..360, so only exactly 0 passes this range
-			// check.
-			if(objs[a].transform.localEulerAngles.y >= -5f)
+			// Unity reports local euler angles in 0..360, so the angle is taken as -180..180 and a
+			// tile within 5 degrees of 0 counts as home.
+			if(Mathf.DeltaAngle(0f, objs[a].transform.localEulerAngles.y) >= -5f)
                                                {
-                                                     if(objs[a].transform.localEulerAngles.y <= 0f)
+                                                     if(Mathf.DeltaAngle(0f, objs[a].transform.localEulerAngles.y) <= 5f)
                                                      {
                                                      	objcount = objcount + 1;
 						continue;

@@ -41,7 +41,7 @@ void	OnClick()
 			lab5.text	=string.Empty;
 		}
 		
-		temp--;
+		temp	=PlayerPrefs.GetInt("numplayer")-1;
 		// Keeps the count from going below zero when it was already zero.
 		if(temp<0){temp	=0;}
 		PlayerPrefs.SetInt("numplayer",temp);

@@ -27,9 +27,9 @@ void	OnClick()
 	
 	
 	
-	// playernames is padded to five in PlayerProfile_List, so after a delete this count is not
-	// zero even when all names are empty.
-	if(PlayerProfile_List.playernames.Count<=0)
+	// playernames is padded to five in PlayerProfile_List and names are packed from the first
+	// entry, so a blank first entry means no profile is left.
+	if(PlayerProfile_List.playernames.Count<=0||PlayerProfile_List.playernames[0]==string.Empty)
 	{
 		disappear(playerprofileselection,false);
 		disappear(playerprofilecreation,true);
