@@ -39,8 +39,8 @@ public class Arrow_Button_Right : MonoBehaviour {
 
     void DoUpdate()
     {
-        // -27 is fixed here and does not follow a changed boader.
-        if (Menu.transform.localPosition.x > -27f && btnclicked)
+        // Moves while x is above boader.
+        if (Menu.transform.localPosition.x > boader && btnclicked)
         {
             current -= 0.05f;
             Menu.transform.localPosition = new Vector3(current, Menu.transform.localPosition.y, Menu.transform.localPosition.z);

@@ -114,7 +114,6 @@ public class Continue : MonoBehaviour
             Destroy(Label1.gameObject.GetComponentInChildren<TypewriterEffect>());
         }
         Label1.text = temp;
-        Label1.gameObject.AddComponent<TypewriterEffect>();
-        Label1.gameObject.GetComponent<TypewriterEffect>().charsPerSecond = 30;
+        Label1.gameObject.AddComponent<TypewriterEffect>().charsPerSecond = 30;
     }
 }

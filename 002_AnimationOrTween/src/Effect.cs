@@ -32,7 +32,7 @@ public class Effect : MonoBehaviour {
         rootPosition = transform.position;        
        
         path[0] = rootPosition;
-        path[1] = (rootPosition+ Endpoint.gameObject.transform.position)/3;
+        path[1] = rootPosition+(Endpoint.gameObject.transform.position-rootPosition)/3;
         // Integer Random.Range excludes 2, so each jitter is -2..1. For example, root (0,0,0) and
         // end (6,3,0) give (2,1,0) before jitter.
         path[1] = new Vector3(path[1].x+Random.Range(-2,2),path[1].y+Random.Range(-2,2), Endpoint.gameObject.transform.position.z);

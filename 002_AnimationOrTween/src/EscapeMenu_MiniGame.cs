@@ -59,8 +59,8 @@ public class EscapeMenu_MiniGame : MonoBehaviour {
 
     public void minigamepause()
     {
-        // Always closes the menu and resumes, without flipping dis, so the next Escape toggle may
-        // show the menu rather than hide it.
+        // Always closes the menu and resumes; dis is cleared so the next Escape opens the menu.
+        dis = false;
         disappear(EscapeMenuDisplay, false);
         if (MainGUIDisplay != null)
         {

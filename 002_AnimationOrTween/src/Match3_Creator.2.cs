@@ -1178,7 +1178,7 @@ void endthegame()
 	
 	 
 	
-	StartCoroutine(CloseAnim_CoroutineUpdate());
+	StartCoroutine("CloseAnim_CoroutineUpdate");
 	
 	
 	

@@ -312,7 +312,7 @@ public partial class Match3_Creator : MonoBehaviour
 							u ++;
 						}
 			
-			StartCoroutine(CoroutineUpdate());
+			StartCoroutine("CoroutineUpdate");
 			caltimer = true;
 	}
   
@@ -476,11 +476,10 @@ public partial class Match3_Creator : MonoBehaviour
 							}	
 						
 				vali ++;
-				// This runs on every tick after the last cell, so everything not behind a one-shot
-				// flag repeats. That includes the customer-timer Invoke and the counter
-				// animations.
+				// After the last cell this runs once and stops the reveal.
 				if(vali >= (row*col))
 						{
+							StopCoroutine("CoroutineUpdate");
 							Match3Camera.starttutorialmode = true;
 							starthelptimer = true;
 							// The flag keeps the level check and the border shimmer coroutine to a
@@ -530,8 +529,6 @@ public partial class Match3_Creator : MonoBehaviour
 						
 					}
 			}
-			
-		StopCoroutine("CoroutineUpdate");
 	}
 	
 	void startcustomertimer()

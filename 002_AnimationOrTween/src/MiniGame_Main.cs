@@ -56,8 +56,7 @@ public class MiniGame_Main : MonoBehaviour {
 		cakes[5] = "cake6";
 		cakes[6] = "cake7";
 		cakes[7] = "cake8";
-		// This sets index 7 again, so cakes[8] stays null.
-		cakes[7] = "cake9";
+		cakes[8] = "cake9";
 	}
 	
 	void Update () {

@@ -55,8 +55,7 @@ public class MiniGame_Main_6 : MonoBehaviour {
 		cakes[5] = "cake6";
 		cakes[6] = "cake7";
 		cakes[7] = "cake8";
-		// Index 7 is set again, so cakes[8] stays null.
-		cakes[7] = "cake9";
+		cakes[8] = "cake9";
 	}
 	
 	void Update () {
