@@ -214,13 +214,14 @@ public class LevelTests : SceneTest
         Assert.Equal(3, before.FindAll(item => item == null).Count);
     }
 
-    // Arms (or runs) a power-up as its NGUI button does, presses its target tile when it takes
-    // one, and gives the money it took.
-    static int Use(LevelScene scene, string power, int target)
+    // Arms (or runs) a power-up as its NGUI button does, calls armed, presses its target tile
+    // when it takes one, and gives the money it took.
+    static int Use(LevelScene scene, string power, int target, System.Action armed = null)
     {
         Host.Run(3f);
         int before = scene.Creator.doller;
         Click(scene.PowerButtons[power]);
+        armed?.Invoke();
         if (target >= 0) scene.Press(target);
         else Frames(1);
         return before - scene.Creator.doller;
@@ -241,14 +242,13 @@ public class LevelTests : SceneTest
 
         var hover = new Color(1f, 0f, 0f, 1f);
         foreach (GameObject bg in scene.Creator.Created_Match3BG) bg.GetComponent<Match3_BG>().MouseOver = hover;
-        Host.Run(3f);
-        Click(scene.PowerButtons["Dimension3X3"]);
-        scene.Creator.Created_Match3BG[0].SendMessage("OnMouseEnter");
-        // The hover marks the corner's neighbours, not the far end of the first row.
-        Assert.Equal(hover, scene.Creator.Created_Match3BG[12].renderer.material.color);
-        Assert.NotEqual(hover, scene.Creator.Created_Match3BG[10].renderer.material.color);
-        scene.Press(0);
-        Assert.Equal(2000 - 50 - 250, scene.Creator.doller);
+        Assert.Equal(250, Use(scene, "Dimension3X3", 0, () =>
+        {
+            scene.Creator.Created_Match3BG[0].SendMessage("OnMouseEnter");
+            // The hover marks the corner's neighbours, not the far end of the first row.
+            Assert.Equal(hover, scene.Creator.Created_Match3BG[12].renderer.material.color);
+            Assert.NotEqual(hover, scene.Creator.Created_Match3BG[10].renderer.material.color);
+        }));
         Assert.All(corner, item => Assert.NotNull(item.GetComponent<Rigidbody>()));
         Assert.Null(scene.Creator.Match3Obj[2].match3_obj_created[2].GetComponent<Rigidbody>());
         Assert.Equal(100, Use(scene, "Row", 60));

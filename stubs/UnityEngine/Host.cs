@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine's player loop: the host of the game. One call to Frame runs a
 // frame as Unity does: Awake and Start once for new scripts on active objects, Update, the due
-// Invokes and coroutines, OnGUI for each GUI event, then the frame's Destroys. The scenes are not in the project, so
-// whoever hosts the game (the example, the tests) creates their objects in code first.
+// Invokes and coroutines, OnGUI for each GUI event, then the frame's Destroys. The scenes are not
+// in the project, so whoever hosts the game (the example, the tests) creates their objects in
+// code first.
 using System;
 using System.Collections;
 using System.Collections.Generic;
