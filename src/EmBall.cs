@@ -44,11 +44,11 @@ public class EmBall : MonoBehaviour
         	}
         	else if (tempv < minV)
         	{
-	        	var @ratio = tempv / minV;
+	        	var ratio = tempv / minV;
 			// A stopped ball has ratio 0, so it is skipped to avoid dividing by zero.
-			if(@ratio > 0f)
+			if(ratio > 0f)
 			{
-	            		rigidbody.velocity /= @ratio;
+	            		rigidbody.velocity /= ratio;
 			}
 		}
         }

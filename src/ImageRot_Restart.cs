@@ -8,9 +8,9 @@ public class ImageRot_Restart : MonoBehaviour
 	public ImgRot_obj[] objs;	
 	void OnClick()
 	{	
-		for(var ones = 0; ones < 6;ones++)
+		for(var i = 0; i < 6;i++)
 		{
-			objs[ones].currentangle = 270f;			
+			objs[i].currentangle = 270f;			
 		}
 	}
 }

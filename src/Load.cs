@@ -28,19 +28,19 @@ public class Load : MonoBehaviour
   /// Deserializes a whole level as a List of SaveData. A null array throws from the MemoryStream
   /// constructor.
   /// </summary>
-  public static List<SaveStructure.SaveData> Loaddata(byte[] filePath)
+  public static List<SaveStructure.SaveData> Loaddata(byte[] filedata)
     {
-        List<SaveStructure.SaveData> test = new List<SaveStructure.SaveData>();
+        List<SaveStructure.SaveData> data = new List<SaveStructure.SaveData>();
         
-        Stream openFileStream = new MemoryStream(filePath);
-        test = (List<SaveStructure.SaveData>)new BinaryFormatter()
+        Stream openFileStream = new MemoryStream(filedata);
+        data = (List<SaveStructure.SaveData>)new BinaryFormatter()
         {
             // The binder maps stored type names onto the running assembly, so files written by
             // Save load here even when assembly names differ.
             Binder = new SaveStructure.VersionDeserializationBinder()
         }.Deserialize(openFileStream);
         openFileStream.Close();
-        return test;
+        return data;
     }
     void OnGUI()
     {

@@ -107,10 +107,10 @@ public class Match2_Cam : MonoBehaviour {
 				if(obj2 != string.Empty && obj1 == obj2 && obj1 == "cake"+(targetPlane.tempobj+1) && obj2 == "cake"+(targetPlane.tempobj+1))	{
 					obj1 = string.Empty;
 					obj2 = string.Empty;
-					// The delay lets the second ball's disappear play before st hides both and
-					// picks the next picture; no ball is picked meanwhile.
+					// The delay lets the second ball's disappear play before collectthepair hides both
+					// and picks the next picture; no ball is picked meanwhile.
 					activateclick = false;
-					Invoke("st",0.8f);
+					Invoke("collectthepair",0.8f);
 				}
 				
 				// A wrong pair clears both picks and restarts the round with a fresh picture.
@@ -148,7 +148,7 @@ public class Match2_Cam : MonoBehaviour {
 	/// Called after a correct pair: counts it, hides both balls and removes the matched picture
 	/// from the pool before the next round.
 	/// </summary>
-	void st () {
+	void collectthepair () {
 		objectcollected ++;
 		disappear(obj1_G,false);
 		disappear(obj2_G,false);

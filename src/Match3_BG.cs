@@ -17,8 +17,8 @@ public class Match3_BG : MonoBehaviour
     public bool startthecoloranimation;
     bool mouseenter;
     public Texture2D[] Bgs;
-    int val;
-    bool sss;
+    int flashframes;
+    bool flashing;
     void Start()
     {
         curscale = this.gameObject.transform.localScale;
@@ -45,23 +45,23 @@ public class Match3_BG : MonoBehaviour
 			closeanimation = false;
 		    iTween.ValueTo(this.gameObject, iTween.Hash("from", curscale, "to", Vector3.zero, "onupdate", "MoveButton", "easetype", "easeinoutback", "time", 1f));
 		}
-		// The flash is skipped while hovered. After it, sss stays true for 18 frames and then val
-		// resets.
+		// The flash is skipped while hovered. After it, flashing stays true for 18 frames and then
+		// flashframes resets.
 		if (startthecoloranimation&& !mouseenter)
 		{
 			startthecoloranimation = false;
-			sss = true;
+			flashing = true;
 			this.gameObject.renderer.material.color = boarder;
 			iTween.ColorTo(this.gameObject, resetcolor, 0.4f);
 		}
-		if (val >= 18)
+		if (flashframes >= 18)
 		{
-			sss = false;
-			val = 0;
+			flashing = false;
+			flashframes = 0;
 		}
-		if (sss)
+		if (flashing)
 		{
-			val++;
+			flashframes++;
 		}
         this.gameObject.transform.localScale = curscale;
     }

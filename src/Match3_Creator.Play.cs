@@ -84,16 +84,16 @@ public void createlevel()
 			Match3Obj[i].match3_obj_createdLocation[j] = pos1;
 			
 			
-			int temp123;
+			int typeindex;
 			
 			// Other levels pick one of the five chosen types at random for each cell.
-			temp123 = Random.Range(0, 5);
+			typeindex = Random.Range(0, 5);
 			
 			
 			
 			
 			
-			temp = randomselectedobject[temp123];	
+			temp = randomselectedobject[typeindex];	
 			
 			Match3Obj[i].match3_obj_created[j] = Instantiate(Match3Objects[temp], pos1, Quaternion.identity)as Match3_obj;
 			Match3Obj[i].match3_obj_created[j].gameObject.transform.eulerAngles = new Vector3(90,180,0);
@@ -1165,12 +1165,12 @@ void endthegame()
 				// animation.
 				Match3Obj[i].match3_obj_created[j].gameObject.AddComponent<Rigidbody>();
 				
-				Rigidbody asd;
+				Rigidbody body;
 				
-				asd = Match3Obj[i].match3_obj_created[j].gameObject.GetComponent<Rigidbody>();
+				body = Match3Obj[i].match3_obj_created[j].gameObject.GetComponent<Rigidbody>();
 				
-				asd.AddForce(Vector3.up*Random.Range(100,400));
-				asd.AddTorque(Vector3.forward*Random.Range(-100,1000));
+				body.AddForce(Vector3.up*Random.Range(100,400));
+				body.AddTorque(Vector3.forward*Random.Range(-100,1000));
 			}
 			
 		}

@@ -1,16 +1,16 @@
 using UnityEngine;
 public class Res : MonoBehaviour
 {
-    private TextAsset[] test ;
+    private TextAsset[] levelfiles ;
     public int numoffiles;
     private void Start()
     {
-        test = new TextAsset[numoffiles] ;
+        levelfiles = new TextAsset[numoffiles] ;
         // Loads "Level-1" through "Level-numoffiles" into slots 0 to numoffiles-1. An asset that
         // is not found leaves null in its slot.
         for (int i=1;i<=numoffiles;i++)
         {
-            test[i-1]=Resources.Load("Level-"+i) as TextAsset;
+            levelfiles[i-1]=Resources.Load("Level-"+i) as TextAsset;
         }
     }
 }

@@ -19,7 +19,7 @@ public class targetPlane : MonoBehaviour {
 	public bool appear = true;
 	
 	void Start () {
-		// Indexes 0 to 4 into images; st removes each one as it is matched.
+		// Indexes 0 to 4 into images; collectthepair removes each one as it is matched.
 		tempobj1.Add(0);
 		tempobj1.Add(1);
 		tempobj1.Add(2);

@@ -100,7 +100,7 @@ public class LevelTests : SceneTest
         var res = Add<Res>("Res");
         res.numoffiles = 100;
         Frames(1);
-        var loaded = (TextAsset[])typeof(Res).GetField("test", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(res);
+        var loaded = (TextAsset[])typeof(Res).GetField("levelfiles", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(res);
         Assert.All(loaded, file => Assert.NotNull(file));
     }
 
