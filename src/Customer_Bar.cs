@@ -72,7 +72,7 @@ public class Customer_Bar : MonoBehaviour {
         {
             // The drain per 0.05 s tick shrinks as objects grow: 3 objects give 0.001 - 0.0003 =
             // 0.0007, and 1 object gets a faster 0.003.
-            if(numofcurrentobj != 1)UISlider.sliderValue -= 0.001f - (float)(numofcurrentobj*0.0001f);
+            if(numofcurrentobj != 1)UISlider.sliderValue -= 0.001f - numofcurrentobj*0.0001f;
             if (numofcurrentobj == 1) UISlider.sliderValue -= 0.003f;
             // Below 0.03 the customer counts as failed, the next object is requested, and start is
             // cleared so this fires once.

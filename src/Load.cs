@@ -30,10 +30,8 @@ public class Load : MonoBehaviour
   /// </summary>
   public static List<SaveStructure.SaveData> Loaddata(byte[] filedata)
     {
-        List<SaveStructure.SaveData> data = new List<SaveStructure.SaveData>();
-        
         Stream openFileStream = new MemoryStream(filedata);
-        data = (List<SaveStructure.SaveData>)new BinaryFormatter()
+        List<SaveStructure.SaveData> data = (List<SaveStructure.SaveData>)new BinaryFormatter()
         {
             // The binder maps stored type names onto the running assembly, so files written by
             // Save load here even when assembly names differ.

@@ -336,7 +336,7 @@ public partial class Match3_Creator : MonoBehaviour {
 						Destroy(Match3Obj[row_num].match3_obj_created[col_num].gameObject);
 						// Random.Range with ints excludes the upper bound, so one of the first
 						// five entries of randomselectedobject is picked.
-						Match3Obj[row_num].col_num[col_num]=randomselectedobject[Random.Range(0,5)];;
+						Match3Obj[row_num].col_num[col_num]=randomselectedobject[Random.Range(0,5)];
 						Match3Obj[row_num].match3_obj_created[col_num]=Instantiate(Match3Objects[Match3Obj[row_num].col_num[col_num]],Match3Obj[row_num].match3_obj_createdLocation[col_num],
 						                                                           Quaternion.identity)as Match3_obj;
 						Match3Obj[row_num].match3_obj_created[col_num].gameObject.transform.eulerAngles=new Vector3(90,180,0);
@@ -369,7 +369,7 @@ public partial class Match3_Creator : MonoBehaviour {
 		{
 			if(Match3Obj[0].match3_obj_created[col]==null&& Match3Obj[0].disableobj[col]!=0)
 			{
-				Match3Obj[0].col_num[col]=randomselectedobject[Random.Range(0,5)];;
+				Match3Obj[0].col_num[col]=randomselectedobject[Random.Range(0,5)];
 				Match3Obj[0].match3_obj_created[col]=Instantiate(Match3Objects[Match3Obj[0].col_num[col]],Match3Obj[0].match3_obj_createdLocation[col],Quaternion.identity)as Match3_obj;
 				Match3Obj[0].match3_obj_created[col].gameObject.GetComponent<Match3_obj>().startanimation=true;
 				Match3Obj[0].match3_obj_created[col].gameObject.transform.eulerAngles=new Vector3(90,180,0);

@@ -33,7 +33,7 @@ public class Mouse : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        var mousePos = (Vector2)Input.mousePosition;
+        var mousePos = Input.mousePosition;
         mouse1.transform.position = cam.ScreenToWorldPoint(new Vector3(mousePos.x, mousePos.y, zloc));
         mouse2.transform.position = cam.ScreenToWorldPoint(new Vector3(mousePos.x, mousePos.y, zloc));
         temploc=mouse1.transform.position;

@@ -14,7 +14,7 @@ public class Mouse_ImageMatch : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        var mousePos = (Vector2)Input.mousePosition;
+        var mousePos = Input.mousePosition;
         mouse1.transform.position = cam.ScreenToWorldPoint(new Vector3(mousePos.x, mousePos.y, zloc));
         temploc=mouse1.transform.position;
         temploc=new Vector3(temploc.x,temploc.y+yloc,temploc.z);

@@ -18,8 +18,4 @@ public class restartprefab : MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public restartprefab() : base()
-    {
-    }
 }
