@@ -11,11 +11,11 @@ public class Effect : MonoBehaviour {
 		if(Endpoint!=null && ones)
 		{
 			ones=false;
-			myAwake();
+			startflight();
 		}
     }
 
-	 void myAwake() {
+	 void startflight() {
 	 path=new Vector3[3];
         GenerateRandomPath();
 		// The path is already built from the assigned Endpoint, so this lookup only replaces the

@@ -26,7 +26,7 @@ public class GameOverChecking : MonoBehaviour {
 	/// Called every 0.1 s after a 1 s delay, it counts elapsed time upward. For example, 75.3
 	/// rounds up to 76 and shows "1:16", while 65 shows "1:05".
 	/// </summary>
-	private void myGUI()
+	private void timertick()
 	{
 		if (caltimer){
 		Timeleft+=0.1f;
@@ -51,7 +51,7 @@ public class GameOverChecking : MonoBehaviour {
 			displaySeconds = 0;
 		    displayMinutes= 0;
 		    Timeleft=0;
-			InvokeRepeating("myGUI", 1.0f, 0.1f);
+			InvokeRepeating("timertick", 1.0f, 0.1f);
 			caltimer=true;
 
 	

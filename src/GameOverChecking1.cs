@@ -26,7 +26,7 @@ public class GameOverChecking1 : MonoBehaviour {
 	/// Runs every 0.1 s after a 1 s delay, adding 0.1 each time. For example, 59.2 rounds up to 60
 	/// and shows "1:00", and 9 shows "0:09".
 	/// </summary>
-	private void myGUI()
+	private void timertick()
 	{
 		if (caltimer){
 		Timeleft+=0.1f;
@@ -51,7 +51,7 @@ public class GameOverChecking1 : MonoBehaviour {
 			displaySeconds = 0;
 		    displayMinutes= 0;
 		    Timeleft=0;
-			InvokeRepeating("myGUI", 1.0f, 0.1f);
+			InvokeRepeating("timertick", 1.0f, 0.1f);
 			caltimer=true;
 
 	

@@ -50,7 +50,7 @@ public class Match2_Cam : MonoBehaviour {
 		Timeleft = 0;
 		// Ticks every 0.1 s after a 1 s delay; the elapsed time is counted by these ticks, not by
 		// a clock reading.
-		InvokeRepeating("myGUI",1,0.1f);
+		InvokeRepeating("timertick",1,0.1f);
 		
 		caltimer =true;
 	}
@@ -59,7 +59,7 @@ public class Match2_Cam : MonoBehaviour {
 	/// Builds the m:ss text; for example 75.3 s ceils to 76, giving "1:16", and 5 s gives "0:05"
 	/// from the zero pad.
 	/// </summary>
-	void myGUI () {
+	void timertick () {
 		if(caltimer){
 			Timeleft +=0.1f;
 			restSeconds = Timeleft;

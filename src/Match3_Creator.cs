@@ -171,7 +171,7 @@ public partial class Match3_Creator : MonoBehaviour
 		displayMinutes = 0;
 		Timeleft = 0;
 		
-		InvokeRepeating("myGUI", 1.0f, 0.1f);
+		InvokeRepeating("timertick", 1.0f, 0.1f);
 		
       	playername = PlayerPrefs.GetString("cur_Playername");
         PlayerPrefs.SetInt("Startthegame", 0);
@@ -191,7 +191,7 @@ public partial class Match3_Creator : MonoBehaviour
 		genthematch3obj 	= new int[row*col]; 
 		
 		// There are 21 anti-diagonals on an 11×11 grid (2*11 - 1), and each holds at most 11
-		// cells. Unused slots keep 1122, which is no valid cell number, and myFixedUpdate skips
+		// cells. Unused slots keep 1122, which is no valid cell number, and boarderanimstep skips
 		// that value.
 		boarderanim = new boards[21];
 		for(int i = 0;i < 21;i ++)
@@ -335,7 +335,7 @@ public partial class Match3_Creator : MonoBehaviour
 	/// after generate. Elapsed time is summed in 0.1 s steps and rounded up. For example, 65.3
 	/// becomes 66, which shows as "1:06".
 	/// </summary>
-	void myGUI()
+	void timertick()
 	{
 		if (caltimer == true)
 		{
@@ -372,7 +372,7 @@ public partial class Match3_Creator : MonoBehaviour
 		while (true)
 		{	
             yield return new WaitForSeconds(0.001f);
-			myFixedUpdate();
+			boarderanimstep();
 		}
 	}
 	
@@ -380,7 +380,7 @@ public partial class Match3_Creator : MonoBehaviour
 	/// Lights one diagonal per call. After diagonal 20 it stops and restarts the sweep from
 	/// diagonal 0 five seconds later, so the shimmer repeats forever.
 	/// </summary>
-	void myFixedUpdate()
+	void boarderanimstep()
 	{
 		if(boarderanimation == true)
 				{

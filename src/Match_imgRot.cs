@@ -34,11 +34,11 @@ public class Match_imgRot : MonoBehaviour
 		displayMinutes = 0;
 		Timeleft = 0;	
 		// Ticks begin after 1 s, so displayed time lags real time by about one second.
-		InvokeRepeating("myGUI", 1, 0.1f);
+		InvokeRepeating("timertick", 1, 0.1f);
 		caltimer = true;
 	}
 	
-	void myGUI()
+	void timertick()
 	{
 		if(caltimer)
 		{

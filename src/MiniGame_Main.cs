@@ -44,7 +44,7 @@ public class MiniGame_Main : MonoBehaviour {
 		displaySeconds= 0;
 		displayMinutes= 0;
 		Timeleft = 0;
-		InvokeRepeating("myGUI",1,0.1f);
+		InvokeRepeating("timertick",1,0.1f);
 		
 		caltimer =true;
 		
@@ -66,7 +66,7 @@ public class MiniGame_Main : MonoBehaviour {
 		}
 	}
 	
-	void myGUI () {
+	void timertick () {
 		if(caltimer){
 			Timeleft +=0.1f;
 			restSeconds = Timeleft;

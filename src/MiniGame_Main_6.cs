@@ -43,7 +43,7 @@ public class MiniGame_Main_6 : MonoBehaviour {
 		displaySeconds= 0;
 		displayMinutes= 0;
 		Timeleft = 0;
-		InvokeRepeating("myGUI",1,0.1f);
+		InvokeRepeating("timertick",1,0.1f);
 		
 		caltimer =true;
 		
@@ -65,7 +65,7 @@ public class MiniGame_Main_6 : MonoBehaviour {
 		}
 	}
 	
-	void myGUI () {
+	void timertick () {
 		if(caltimer){
 			Timeleft +=0.1f;
 			restSeconds = Timeleft;

@@ -59,7 +59,7 @@ public class mainplane_Obj : MonoBehaviour {
 		
 		// Runs every 0.1 s after a 1 s delay. Each call adds 0.1 s, so the time is counted in
 		// these steps, not read from the clock.
-		InvokeRepeating("myGUI",1,.1f);
+		InvokeRepeating("timertick",1,.1f);
 
 		set1_fin.Add(1);
 		set1_fin.Add(3);
@@ -80,7 +80,7 @@ public class mainplane_Obj : MonoBehaviour {
 		set2_fin.Add(16);
 		caltimer = true;
 	}
-	void myGUI(){
+	void timertick(){
 		if(caltimer){
 			Timeleft += .1f; 
 			restSeconds = Timeleft;
